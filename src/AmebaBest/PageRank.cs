@@ -1,0 +1,127 @@
+using System;
+using System.Threading.Tasks;
+using System.Web;
+using System.Text.RegularExpressions;
+using Microsoft.VisualBasic;
+
+namespace AmebaBest
+{
+    public class PageRank
+    {
+        public static async Task<string> GetPageRank(string url)
+        {
+            try
+            {
+                long ch = PageRank.checkSum("info:" + url);
+                url = "http://toolbarqueries.google.co.jp/tbr?client=navclient-auto&iqrn=uqfC&ie=UTF-8&oe=UTF-8&querytime=sC&features=Rank:&q=info:" + HttpUtility.UrlEncode(url) + "&ch=6" + ch;
+            }
+            catch (Exception e)
+            {
+                Common.exception(e);
+            }
+            string rankStr = await WebClient.hc.Navigate(url);
+            rankStr = Regex.Replace(rankStr, "^.*:", "");
+            return rankStr;
+        }
+        private static long checkSum(string iurl)
+        {
+            checked
+            {
+                int length = iurl.Length;
+                long[] value = new long[]
+                {
+                    -1640531527L,
+                    -1640531527L,
+                    -432694688L
+                };
+                int start = 0;
+                int last = length;
+                int pos = start;
+                while (true)
+                {
+                    if (pos > last)
+                    {
+                        break;
+                    }
+                    bool isTail = pos > length - 12;
+                    long third;
+                    if (isTail)
+                    {
+                        third = value[2] + (PageRank.c2i(iurl, (long)(pos + 8)) << 8) + (long)length;
+                    }
+                    else
+                    {
+                        third = value[2] + PageRank.c2i(iurl, (long)(pos + 8));
+                    }
+                    value = PageRank.mix(value[0] + PageRank.c2i(iurl, (long)pos), value[1] + PageRank.c2i(iurl, (long)(pos + 4)), third);
+                    pos += 12;
+                }
+                return value[2];
+            }
+        }
+        private static long m1(long v0, long v1, long v2, long v3)
+        {
+            checked
+            {
+                v0 %= 4294967296L;
+                v1 %= 4294967296L;
+                v2 %= 4294967296L;
+                v3 %= 4294967296L;
+                return ((v0 + (4294967296L - v1) + (4294967296L - v2)) % 4294967296L ^ v3 % 4294967296L) % 4294967296L;
+            }
+        }
+        private static long[] mix(long v0, long v1, long v2)
+        {
+            checked
+            {
+                v0 %= 4294967296L;
+                v1 %= 4294967296L;
+                v2 %= 4294967296L;
+                v0 = PageRank.m1(v0, v1, v2, v2 >> 13);
+                v1 = PageRank.m1(v1, v2, v0, v0 << 8);
+                v2 = PageRank.m1(v2, v0, v1, v1 >> 13);
+                v0 = PageRank.m1(v0, v1, v2, v2 >> 12);
+                v1 = PageRank.m1(v1, v2, v0, v0 << 16);
+                v2 = PageRank.m1(v2, v0, v1, v1 >> 5);
+                v0 = PageRank.m1(v0, v1, v2, v2 >> 3);
+                v1 = PageRank.m1(v1, v2, v0, v0 << 10);
+                v2 = PageRank.m1(v2, v0, v1, v1 >> 15);
+                return new long[]
+                {
+                    v0,
+                    v1,
+                    v2
+                };
+            }
+        }
+        private static long c2i(string s, long k)
+        {
+            checked
+            {
+                long result = 0L;
+                bool inRange = k <= (long)s.Length;
+                if (inRange)
+                {
+                    char[] chars = s.Substring((int)k).ToCharArray();
+                    int first = 0;
+                    int upper = Information.UBound(chars, 1);
+                    int i = first;
+                    while (true)
+                    {
+                        if (i > upper)
+                        {
+                            break;
+                        }
+                        if (i >= 4)
+                        {
+                            break;
+                        }
+                        result += (long)chars[i] << i * 8;
+                        i++;
+                    }
+                }
+                return result;
+            }
+        }
+    }
+}

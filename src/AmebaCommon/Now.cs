@@ -1,0 +1,27 @@
+/*
+ * Posts a status message by pulling a token from the status page's HTML, sending it with the text
+ * as form fields, and returning 1 if the reply shows success, otherwise -3.
+ */
+using System.Text.RegularExpressions;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace AmebaCommon {
+  class Now {
+    public static async Task<int> Do(string entryText) {
+      var html = await hc.Navigate("http://now.ameba.jp/");
+      var norisokoken = Regex.Replace(html, @"^.*?TOKEN : ""(.*?)"".*$", "$1",
+          RegexOptions.IgnoreCase);
+      Dictionary<string, string> post = new Dictionary<string, string>();
+      post.Add("entryText", entryText);
+      post.Add("token", norisokoken);
+
+      html = await hc.Navigate("http://now.ameba.jp/api/entryPost", post);
+      if(Regex.IsMatch(html, "status=.?success")) {
+        return 1;
+      }
+
+      return -3;
+    }
+  }
+}
