@@ -6,7 +6,6 @@
  */
 using System.Windows.Forms;
 using AmebaBest.Ameba;
-using TweetSharp;
 
 namespace AmebaBest
 {

@@ -46,7 +46,7 @@ namespace AmebaBest
             AmebaBest.Ameba.AutoModeExtractionSettingForm.lbAutoModeUpdateExtraction();
 
             this.cbExtractionCategory.Items.Clear();
-            var categories = await Extraction.getCategory();
+            var categories = await AmebaCommon.Extraction.getCategory();
             var cs = categories;
             // Element 0 fills the combo box and element 1 goes into the static CategoryID.
             this.cbExtractionCategory.Items.AddRange(cs[0]);
@@ -57,7 +57,7 @@ namespace AmebaBest
 
         public async Task hc_ready()
         {
-            await hc.Navigate("http://203.0.113.10/", null);
+            await hc.Navigate(System.Configuration.ConfigurationManager.AppSettings["ReadyUrl"], null);
         }
 
         private async void btnUpdate_Click(object sender, EventArgs e)

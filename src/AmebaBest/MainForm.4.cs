@@ -16,8 +16,6 @@ using System.Threading.Tasks;
 using System.Web;
 using Microsoft.Win32;
 using System.Data.SQLite;
-using TweetSharp;
-using AmebaCommon;
 using AmebaBest.Ameba;
 using AmebaBest.Social;
 
@@ -85,7 +83,7 @@ namespace AmebaBest
 		/// Rows are ranked one at a time, each request awaited before the next, using column 6 as
 		/// input and writing column 5.
 		/// </summary>
-		private async void btnRemoveReaderCheck_Click(object sender, EventArgs e)
+		private async void btnRemoveReaderGooglePageRank_Click(object sender, EventArgs e)
 		{
 			foreach (DataGridViewRow row in this.dgvRemoveReader.Rows)
 			{
@@ -104,7 +102,7 @@ namespace AmebaBest
 			}
 		}
 
-		private async void btnRemoveReaderGetDetail_Click(object sender, EventArgs e)
+		private async void btnRemoveReaderDetail_Click(object sender, EventArgs e)
 		{
 			foreach (DataGridViewRow row in this.dgvRemoveReader.Rows)
 			{
@@ -142,7 +140,7 @@ namespace AmebaBest
 			await RemoveReader.releaseReader(id, false);
 		}
 
-		private async void btnRemoveReaderReleaseRemove_Click(object sender, EventArgs e)
+		private async void btnRemoveReaderReleaseBlackList_Click(object sender, EventArgs e)
 		{
 			ArrayList arrayList = new ArrayList();
 			foreach (DataGridViewRow row in this.dgvRemoveReader.Rows)
@@ -221,7 +219,7 @@ namespace AmebaBest
 			}
 		}
 
-		private async void btnUnfollowUnfollow_Click(object sender, EventArgs e)
+		private async void btnUnfollowRelease_Click(object sender, EventArgs e)
 		{
 			if (this.chklbUnfollowReleaseList.CheckedItems.Count == 0)
 			{
@@ -262,7 +260,7 @@ namespace AmebaBest
 					{
 						// The Now and Mixi posts are started here and awaited later so they run at
 						// the same time; the Twitter post is not awaited.
-						taskNow = Now.post(tweetText);
+						taskNow = AmebaCommon.Now.Do(tweetText);
 					}
 					bool checked2 = this.cbArticleMixi.Checked;
 					if (checked2)

@@ -50,7 +50,7 @@ namespace AmebaBest
             {
                 // Started without awaiting, so the feed post and the mixi post run at the same
                 // time and are only awaited after the box is cleared.
-                nowTask = Now.post(rtbNowTweet.Text);
+                nowTask = AmebaCommon.Now.Do(rtbNowTweet.Text);
             }
             // mixiボイスに投稿
             if (cbNowMixi.Checked)
@@ -103,7 +103,7 @@ namespace AmebaBest
                 Dictionary<string, string> getArticle;
                 // Keys become articleUrl and values become the list items, so keys are used as
                 // article URLs and values as display summaries.
-                getArticle = await EditArticle.getArticle(AmebaCommon.Login.current_id);
+                getArticle = await AmebaCommon.EditArticle.getArticle(AmebaCommon.Login.current_id);
                 // Keys and Values of one Dictionary enumerate in matching order, so with three
                 // articles, list item 1 and articleUrl[1] both refer to the second article.
                 articleUrl = new string[getArticle.Keys.Count];
@@ -149,7 +149,7 @@ namespace AmebaBest
             string post_datetime = datetime.ToString("yyyy-MM-dd HH:mm:ss");
             // Only SelectedIndex is used, so the first selected article is the one changed;
             // articleUrl must already be filled by btnEditArticleGet_Click.
-            await EditArticle.Do(articleUrl[lbEditArticleSummary.SelectedIndex], post_datetime);
+            await AmebaCommon.EditArticle.Do(articleUrl[lbEditArticleSummary.SelectedIndex], post_datetime);
 
             // 当ブログで紹介を行う
             Task twitterTask = null;
@@ -160,7 +160,7 @@ namespace AmebaBest
             // 当ブログで紹介
             if (cbEditArticleNow.Checked)
             {
-                twitterTask = Now.post(message);
+                twitterTask = AmebaCommon.Now.Do(message);
             }
             // mixiボイスに投稿
             if (cbEditArticleMixi.Checked)

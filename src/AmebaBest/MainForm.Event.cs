@@ -39,15 +39,15 @@ namespace AmebaBest
                     case "ランキング(デイリー総合)":
                         // Each template holds a [page] placeholder, and getID replaces it while it
                         // fetches pages until it has the count from nudExtractId.
-                        lbId.Items.AddRange(await Ameba.Extraction.getID((int)nudExtractId.Value, @"http://ranking.ameba.jp/genre/daily?page=[page]"));
+                        lbId.Items.AddRange(await AmebaCommon.Extraction.getID((int)nudExtractId.Value, @"http://ranking.ameba.jp/genre/daily?page=[page]"));
                         break;
                     case "ランキング(月間総合)":
-                        lbId.Items.AddRange(await Ameba.Extraction.getID((int)nudExtractId.Value, @"http://ranking.ameba.jp/genre/monthly?page=[page]"));
+                        lbId.Items.AddRange(await AmebaCommon.Extraction.getID((int)nudExtractId.Value, @"http://ranking.ameba.jp/genre/monthly?page=[page]"));
                         break;
                     case "ランキング":
                         // CategoryID is indexed by the category combo box's SelectedIndex, so its
                         // order must match the order of that combo box's items.
-                        lbId.Items.AddRange(await Ameba.Extraction.getID((int)nudExtractId.Value, @"http://ranking.ameba.jp/" + CategoryID[cbExtractionCategory.SelectedIndex] + "?page=[page]"));
+                        lbId.Items.AddRange(await AmebaCommon.Extraction.getID((int)nudExtractId.Value, @"http://ranking.ameba.jp/" + CategoryID[cbExtractionCategory.SelectedIndex] + "?page=[page]"));
                         break;
                     case "読者になったブログ":
                         if (!Ameba.Login.isLogin())
@@ -75,7 +75,7 @@ namespace AmebaBest
                     case "他IDの読者":
                         // The other user's ID text goes into the path without any emptiness check,
                         // unlike the group ID.
-                        lbId.Items.AddRange(await Ameba.Extraction.getID((int)nudExtractId.Value, @"http://ameblo.jp/" + txtExtractionOtherId.Text + @"/reader-[page].html"));
+                        lbId.Items.AddRange(await AmebaCommon.Extraction.getID((int)nudExtractId.Value, @"http://ameblo.jp/" + txtExtractionOtherId.Text + @"/reader-[page].html"));
                         break;
                     case "ついたペタ":
                         if (!Ameba.Login.isLogin())
@@ -110,7 +110,7 @@ namespace AmebaBest
 
                         // The ArrayList is turned into a string[] for Peta.getID. The last
                         // argument passes whether only today's footprints were requested.
-                        lbId.Items.AddRange(await Ameba.Peta.getID(@"http://peta.ameba.jp/p/showPeta.do?pageNo=[page]", (int)nudExtractId.Value, (string[])sources.ToArray(typeof(string)), cbExtractionPetaToday.Checked));
+                        lbId.Items.AddRange(await AmebaCommon.Peta.getID(@"http://peta.ameba.jp/p/showPeta.do?pageNo=[page]", (int)nudExtractId.Value, (string[])sources.ToArray(typeof(string)), cbExtractionPetaToday.Checked));
                         break;
                     case "つけたペタ":
                         if (!Ameba.Login.isLogin())
@@ -120,7 +120,7 @@ namespace AmebaBest
                         }
                         // For footprints the user gave, there is no origin filter (null) and no
                         // today-only restriction.
-                        lbId.Items.AddRange(await Ameba.Peta.getID(@"http://peta.ameba.jp/p/showSelfPeta.do?pageNo=[page]", (int)nudExtractId.Value, null, false));
+                        lbId.Items.AddRange(await AmebaCommon.Peta.getID(@"http://peta.ameba.jp/p/showSelfPeta.do?pageNo=[page]", (int)nudExtractId.Value, null, false));
                         break;
                     case "いいね！してくれた人":
                         if (!Ameba.Login.isLogin())
@@ -176,12 +176,12 @@ namespace AmebaBest
                             Common.alert("グルっぽIDを入力して下さい。");
                             return;
                         }
-                        lbId.Items.AddRange(await Ameba.Extraction.getID((int)nudExtractId.Value, @"http://group.ameba.jp/members/?groupId=" + txtExtractionGroupId.Text + "&page=[page]"));
+                        lbId.Items.AddRange(await AmebaCommon.Extraction.getID((int)nudExtractId.Value, @"http://group.ameba.jp/members/?groupId=" + txtExtractionGroupId.Text + "&page=[page]"));
                         break;
                     case "キーワード":
                         // The keyword is URL-encoded before it is inserted. This template pages
                         // with a [start] offset and a fixed row=50, rather than with [page].
-                        lbId.Items.AddRange(await Ameba.Extraction.getID((int)nudExtractId.Value, @"http://search.ameba.jp/search.html?q=" + System.Web.HttpUtility.UrlEncode(txtExtractionKeyWord.Text) + "&target=" + Ameba.Extraction.keyWordTarget(rbExtractionArticle.Checked) + "&author=all&row=50&start=[start]"));
+                        lbId.Items.AddRange(await AmebaCommon.Extraction.getID((int)nudExtractId.Value, @"http://search.ameba.jp/search.html?q=" + System.Web.HttpUtility.UrlEncode(txtExtractionKeyWord.Text) + "&target=" + AmebaCommon.Extraction.keyWordTarget(rbExtractionArticle.Checked) + "&author=all&row=50&start=[start]"));
                         break;
                     case "プロフィール検索":
                         string searchSex;
@@ -236,7 +236,7 @@ namespace AmebaBest
 
                         // The requested count goes into both getID and the row parameter. The ages
                         // come straight from the up-down controls' Text, without encoding.
-                        lbId.Items.AddRange(await Ameba.Extraction.getID((int)nudExtractId.Value, @"http://search.profile.ameba.jp/profileSearch/search?MT=" + System.Web.HttpUtility.UrlEncode(txtExtractionSearchKeyword.Text) + @"&target=all&row=" + nudExtractId.Value + @"&sex=" + searchSex + @"&hometown=" + searchHometown + @"&ageFrom=" + nudExtractionSearchAgefrom.Text + @"&ageTo=" + nudExtractionSearchAgeto.Text + @"&job=" + searchJob + @"&bloodtype=" + searchBlood + @"&blogrow="));
+                        lbId.Items.AddRange(await AmebaCommon.Extraction.getID((int)nudExtractId.Value, @"http://search.profile.ameba.jp/profileSearch/search?MT=" + System.Web.HttpUtility.UrlEncode(txtExtractionSearchKeyword.Text) + @"&target=all&row=" + nudExtractId.Value + @"&sex=" + searchSex + @"&hometown=" + searchHometown + @"&ageFrom=" + nudExtractionSearchAgefrom.Text + @"&ageTo=" + nudExtractionSearchAgeto.Text + @"&job=" + searchJob + @"&bloodtype=" + searchBlood + @"&blogrow=&start=[start]"));
                         break;
                 }
             }

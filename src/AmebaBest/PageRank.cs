@@ -19,7 +19,7 @@ namespace AmebaBest
             {
                 Common.exception(e);
             }
-            string rankStr = await WebClient.hc.Navigate(url);
+            string rankStr = await hc.Navigate(url);
             rankStr = Regex.Replace(rankStr, "^.*:", "");
             return rankStr;
         }

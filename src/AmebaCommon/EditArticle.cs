@@ -25,9 +25,9 @@ namespace AmebaCommon
             var id = Regex.Replace(url, "http.*?entry-([0-9].+?).html", @"$1");
 
             // The entry list is requested before the edit form, and its response is not used.
-            await wc.Navigate("http://blog.ameba.jp/ucs/entry/srventrylist.do", null);
+            await hc.Navigate("http://blog.ameba.jp/ucs/entry/srventrylist.do", null);
 
-            var res4 = await wc.Navigate("http://blog.ameba.jp/ucs/entry/srventryupdateinput.do?id=" + id, null);
+            var res4 = await hc.Navigate("http://blog.ameba.jp/ucs/entry/srventryupdateinput.do?id=" + id, null);
 
             var res_text = res4;
 
@@ -169,7 +169,7 @@ namespace AmebaCommon
 
             // next_url is relative to the blog host; if no public-save button was found it stays
             // empty and the fields are posted to the host root.
-            var res = await wc.Navigate("http://blog.ameba.jp/" + next_url, posts);
+            var res = await hc.Navigate("http://blog.ameba.jp/" + next_url, posts);
             res_text = res;
 
         }
@@ -184,7 +184,7 @@ namespace AmebaCommon
             // and the loop ends after page 3.
             for (var i = 1; isEnd == false; i++)
             {
-                var res = await wc.Navigate("http://ameblo.jp/"+amebaid+"/entrylist-" + i.ToString() + ".html", null);
+                var res = await hc.Navigate("http://ameblo.jp/"+amebaid+"/entrylist-" + i.ToString() + ".html", null);
                 var res_text = res;
                 // Limits the search to the article block, so headings elsewhere on the page are
                 // not collected.

@@ -22,7 +22,7 @@ namespace AmebaCommon {
         /// <param name="amebaid">フォローするアメーバID</param>
         /// <returns>成功で1、フォロー済みで-2、失敗で-3</returns>
         public static async Task<int> add(String amebaid) {
-            String html = await http.Navigate("https://now.ameba.jp/" + amebaid + "/");
+            String html = await hc.Navigate("https://now.ameba.jp/" + amebaid + "/");
             // The following marker followed by the stop-following link means this account already
             // follows the target, so no request is sent.
             if (Regex.IsMatch(html, "をフォローしています.*?フォローをやめる")) {
@@ -37,7 +37,7 @@ namespace AmebaCommon {
                 {"token",success},
             };
 
-            if (Regex.IsMatch(await http.Navigate("https://now.ameba.jp/api/follow", gets2), "status=.?success")) {
+            if (Regex.IsMatch(await hc.Navigate("https://now.ameba.jp/api/follow", gets2), "status=.?success")) {
                 return 1;
             }
 
@@ -80,7 +80,7 @@ namespace AmebaCommon {
         /// <param name="sourceUrl">取得するページのURL</param>
         /// <returns>ページ内のIDの配列</returns>
         private static async Task<String[]> getFollowId(String sourceUrl) {
-            String result = await http.Navigate(sourceUrl);
+            String result = await hc.Navigate(sourceUrl);
             String[] ids = preg.matches(result, "data-ameba-id=\".+?\"", RegexOptions.IgnoreCase);
             for (int i = 0; i < ids.Length; i++) {
                 // Turns data-ameba-id="abc/x" into abc: the first replace drops everything up to
@@ -97,7 +97,7 @@ namespace AmebaCommon {
         /// <param name="amebaid">フォローを解除するアメーバID</param>
         /// <returns>成功で1、失敗で-3</returns>
         public static async Task<int> release(String amebaid) {
-            String get = await http.Navigate("https://now.ameba.jp/" + Login.current_id + "/following/");
+            String get = await hc.Navigate("https://now.ameba.jp/" + Login.current_id + "/following/");
             // Removing tabs and spaces first is why the token pattern below expects varNOW with no
             // gap.
             get = Regex.Replace(get, "\t| ", "");
@@ -108,7 +108,7 @@ namespace AmebaCommon {
                 {"token",get},
             };
 
-            get = await http.Navigate("https://now.ameba.jp/api/unfollow", gets2);
+            get = await hc.Navigate("https://now.ameba.jp/api/unfollow", gets2);
 
             if(Regex.IsMatch(get, "status=.?success")) {
                 return 1;

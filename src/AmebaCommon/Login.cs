@@ -47,7 +47,7 @@ namespace AmebaCommon {
                 {"Submit.y","0"},
             };
 
-            String re = await http.Navigate("https://www.ameba.jp/login.do", gets);
+            String re = await hc.Navigate("https://www.ameba.jp/login.do", gets);
 
             String result = re;
 
@@ -66,7 +66,7 @@ namespace AmebaCommon {
         /// ログアウトを実行
         /// </summary>
         public static async Task logout() {
-            await http.Navigate("https://www.ameba.jp/logout.do");
+            await hc.Navigate("https://www.ameba.jp/logout.do");
             // Cleared only after the logout request completes; if that call throws, the ID stays
             // set.
             current_id = "";

@@ -6,7 +6,6 @@
  * index outputs must all stay under the same directory.
  */
 using AmebaCommon;
-using AmebaModules;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,7 +24,7 @@ namespace AmebaBest.Ameba
         /// </summary>
         public static async Task<Dictionary<string, string>> getArticle(string amebaid)
         {
-            var articles = await AmebaCommon.SaveArticle.getArticle(amebaid);
+            var articles = await AmebaCommon.EditArticle.getArticle(amebaid);
             return articles;
         }
 
