@@ -14,15 +14,43 @@ namespace AmebaBest
         internal System.Windows.Forms.DataGridViewTextBoxColumn PR;
         internal System.Windows.Forms.Button btnAddReaderDo;
         internal System.Windows.Forms.Button btnAmemberDo;
+        internal System.Windows.Forms.Button btnArticleDo;
+        internal System.Windows.Forms.Button btnArticleSend;
+        internal System.Windows.Forms.Button btnArticleSocialSetting;
+        internal System.Windows.Forms.Button btnAutoModeExtractionSetting;
         internal System.Windows.Forms.Button btnBlackListDelete;
         internal System.Windows.Forms.Button btnBlackListExport;
         internal System.Windows.Forms.Button btnBlackListImport;
         internal System.Windows.Forms.Button btnBlackListRegist;
+        internal System.Windows.Forms.Button btnEditArticleChange;
         internal System.Windows.Forms.Button btnEditArticleGet;
+        internal System.Windows.Forms.Button btnEditArticleSocialSetting;
+        internal System.Windows.Forms.Button btnEditIdBlackList1;
+        internal System.Windows.Forms.Button btnEditIdBlackList2;
+        internal System.Windows.Forms.Button btnEditIdDelete1;
+        internal System.Windows.Forms.Button btnEditIdDelete2;
+        internal System.Windows.Forms.Button btnEditIdExport1;
+        internal System.Windows.Forms.Button btnEditIdExport2;
+        internal System.Windows.Forms.Button btnEditIdImport1;
+        internal System.Windows.Forms.Button btnEditIdImport2;
+        internal System.Windows.Forms.Button btnEditIdLeft1;
+        internal System.Windows.Forms.Button btnEditIdLeft2;
+        internal System.Windows.Forms.Button btnEditIdReleaseAll1;
+        internal System.Windows.Forms.Button btnEditIdReleaseAll2;
+        internal System.Windows.Forms.Button btnEditIdRight1;
+        internal System.Windows.Forms.Button btnEditIdRight2;
+        internal System.Windows.Forms.Button btnEditIdSelectAll1;
+        internal System.Windows.Forms.Button btnEditIdSelectAll2;
+        internal System.Windows.Forms.Button btnEditIdUnique1;
+        internal System.Windows.Forms.Button btnEditIdUnique2;
         internal System.Windows.Forms.Button btnExtractionGroupSearch;
         internal System.Windows.Forms.Button btnExtractionStart;
         internal System.Windows.Forms.Button btnFollowDo;
         internal System.Windows.Forms.Button btnLikeDo;
+        internal System.Windows.Forms.Button btnLoginDelete;
+        internal System.Windows.Forms.Button btnLoginRegist;
+        internal System.Windows.Forms.Button btnNowSocialSetting;
+        internal System.Windows.Forms.Button btnNowTweet;
         internal System.Windows.Forms.Button btnPetaDo;
         internal System.Windows.Forms.Button btnPetaGroupDo;
         internal System.Windows.Forms.Button btnPetaGroupSearch;
@@ -40,6 +68,9 @@ namespace AmebaBest
         internal System.Windows.Forms.Button btnRemoveReaderReleaseAll;
         internal System.Windows.Forms.Button btnRemoveReaderReleaseBlackList;
         internal System.Windows.Forms.Button btnRemoveReaderSelectAll;
+        internal System.Windows.Forms.Button btnSaveArticleAllRelease;
+        internal System.Windows.Forms.Button btnSaveArticleAllSelect;
+        internal System.Windows.Forms.Button btnSaveArticleBrowse;
         internal System.Windows.Forms.Button btnSaveArticleGet;
         internal System.Windows.Forms.Button btnSaveArticleSave;
         internal System.Windows.Forms.Button btnUnfollowDifference;
@@ -47,6 +78,7 @@ namespace AmebaBest
         internal System.Windows.Forms.Button btnUnfollowRelease;
         internal System.Windows.Forms.Button btnUnfollowReleaseAll;
         internal System.Windows.Forms.Button btnUnfollowSelectAll;
+        internal System.Windows.Forms.Button btnUpdate;
         internal System.Windows.Forms.CheckBox cbArticleMixi;
         internal System.Windows.Forms.CheckBox cbArticleNow;
         internal System.Windows.Forms.CheckBox cbArticleTwitter;
@@ -79,6 +111,7 @@ namespace AmebaBest
         internal System.Windows.Forms.CheckBox chkSettingsSkipNotUpdate;
         internal System.Windows.Forms.CheckBox chkSettingsSkipNotViewFavorite;
         internal System.Windows.Forms.CheckBox chkSettingsSkipNotViewReader;
+        internal System.Windows.Forms.CheckedListBox chklbAutoModeId;
         internal System.Windows.Forms.CheckedListBox chklbEditIdSpace1;
         internal System.Windows.Forms.CheckedListBox chklbEditIdSpace2;
         internal System.Windows.Forms.CheckedListBox chklbSaveArticleSummary;
@@ -92,6 +125,7 @@ namespace AmebaBest
         internal System.Windows.Forms.DataGridViewCheckBoxColumn favorite;
         internal System.Windows.Forms.GroupBox gpExtractionKeyWord;
         internal System.Windows.Forms.GroupBox gpExtractionPeta;
+        internal System.Windows.Forms.GroupBox gpExtractionSearch;
         internal System.Windows.Forms.GroupBox groupBox1;
         internal System.Windows.Forms.Label label100;
         internal System.Windows.Forms.Label label101;
@@ -174,6 +208,7 @@ namespace AmebaBest
         internal System.Windows.Forms.ListBox lbEditArticleSummary;
         internal System.Windows.Forms.ListBox lbId;
         internal System.Windows.Forms.ListBox lbLoginId;
+        internal System.Windows.Forms.ListBox lbParse;
         internal System.Windows.Forms.ListBox lbRemoveReaderDifference;
         internal System.Windows.Forms.ListBox lbRemoveReaderFavorite;
         internal System.Windows.Forms.ListBox lbRemoveReaderReader;
@@ -193,20 +228,38 @@ namespace AmebaBest
         internal System.Windows.Forms.Label lblAmemberCountNow;
         internal System.Windows.Forms.Label lblAmemberCountSuccess;
         internal System.Windows.Forms.Label lblAmemberInumber;
+        internal System.Windows.Forms.Label lblAutoModeExtraction;
+        internal System.Windows.Forms.Label lblAutoModeId;
+        internal System.Windows.Forms.Label lblAutoModeWait;
+        internal System.Windows.Forms.Label lblCommentName;
+        internal System.Windows.Forms.Label lblCommentUrl;
+        internal System.Windows.Forms.Label lblEditIdSpace1;
+        internal System.Windows.Forms.Label lblEditIdSpace2;
+        internal System.Windows.Forms.Label lblExtractId;
         internal System.Windows.Forms.Label lblExtractionLike;
         internal System.Windows.Forms.Label lblExtractionName;
+        internal System.Windows.Forms.Label lblExtractionSearchAge;
+        internal System.Windows.Forms.Label lblExtractionSearchBlood;
+        internal System.Windows.Forms.Label lblExtractionSearchHometown;
+        internal System.Windows.Forms.Label lblExtractionSearchJob;
+        internal System.Windows.Forms.Label lblExtractionSearchKeyword;
         internal System.Windows.Forms.Label lblFollowCountAlready;
         internal System.Windows.Forms.Label lblFollowCountBlackList;
         internal System.Windows.Forms.Label lblFollowCountEntire;
         internal System.Windows.Forms.Label lblFollowCountError;
         internal System.Windows.Forms.Label lblFollowCountNow;
         internal System.Windows.Forms.Label lblFollowCountSuccess;
+        internal System.Windows.Forms.Label lblId;
+        internal System.Windows.Forms.Label lblIdCount;
         internal System.Windows.Forms.Label lblLikeCountAlready;
         internal System.Windows.Forms.Label lblLikeCountBlackList;
         internal System.Windows.Forms.Label lblLikeCountDenied;
         internal System.Windows.Forms.Label lblLikeCountEntire;
         internal System.Windows.Forms.Label lblLikeCountNow;
         internal System.Windows.Forms.Label lblLikeCountSuccess;
+        internal System.Windows.Forms.Label lblLoginId;
+        internal System.Windows.Forms.Label lblLoginIdInput;
+        internal System.Windows.Forms.Label lblLoginPassword;
         internal System.Windows.Forms.Label lblNowCountLength;
         internal System.Windows.Forms.Label lblPetaCountAlready;
         internal System.Windows.Forms.Label lblPetaCountBlackList;
@@ -224,6 +277,7 @@ namespace AmebaBest
         internal System.Windows.Forms.Label lblRemoveReaderDifference;
         internal System.Windows.Forms.Label lblRemoveReaderFavorite;
         internal System.Windows.Forms.Label lblRemoveReaderReader;
+        internal System.Windows.Forms.Label lblSettingsSkipWait;
         internal System.Windows.Forms.Label lblUnfollowCountEntire;
         internal System.Windows.Forms.Label lblUnfollowCountError;
         internal System.Windows.Forms.Label lblUnfollowCountNow;
@@ -262,10 +316,12 @@ namespace AmebaBest
         internal System.Windows.Forms.NumericUpDown nudSettingsSkipNotUpdate;
         internal System.Windows.Forms.PictureBox pbAddReaderNumber;
         internal System.Windows.Forms.PictureBox pbAmemberNumber;
+        internal System.Windows.Forms.RadioButton rbEditArticleDate;
         internal System.Windows.Forms.RadioButton rbEditArticleNow;
         internal System.Windows.Forms.RadioButton rbExtractionArticle;
         internal System.Windows.Forms.RadioButton rbExtractionSearchMAW;
         internal System.Windows.Forms.RadioButton rbExtractionSearchMan;
+        internal System.Windows.Forms.RadioButton rbExtractionSearchWoman;
         internal System.Windows.Forms.RadioButton rbExtractionTitle;
         internal System.Windows.Forms.RadioButton rbPetaBlog;
         internal System.Windows.Forms.RadioButton rbPetaNow;
@@ -283,12 +339,21 @@ namespace AmebaBest
         internal System.Windows.Forms.SplitContainer splitContainer7;
         internal System.Windows.Forms.TabPage tabAddReader;
         internal System.Windows.Forms.TabPage tabAmember;
+        internal System.Windows.Forms.TabPage tabArticle;
+        internal System.Windows.Forms.TabPage tabAutoMode;
         internal System.Windows.Forms.TabPage tabBlackList;
+        internal System.Windows.Forms.TabControl tabControl1;
+        internal System.Windows.Forms.TabPage tabEditArticle;
+        internal System.Windows.Forms.TabPage tabEditId;
+        internal System.Windows.Forms.TabPage tabExtraction;
         internal System.Windows.Forms.TabPage tabFollow;
         internal System.Windows.Forms.TabPage tabLike;
+        internal System.Windows.Forms.TabPage tabNow;
         internal System.Windows.Forms.TabPage tabPeta;
         internal System.Windows.Forms.TabPage tabPetaGroup;
         internal System.Windows.Forms.TabPage tabRemoveReader;
+        internal System.Windows.Forms.TabPage tabSaveArticle;
+        internal System.Windows.Forms.TabPage tabSettings;
         internal System.Windows.Forms.TabPage tabUnfollow;
         internal System.Windows.Forms.DataGridViewCheckBoxColumn target;
         internal System.Windows.Forms.TextBox txtAddReaderInumber;
@@ -300,6 +365,8 @@ namespace AmebaBest
         internal System.Windows.Forms.TextBox txtExtractionKeyWord;
         internal System.Windows.Forms.TextBox txtExtractionOtherId;
         internal System.Windows.Forms.TextBox txtExtractionSearchKeyword;
+        internal System.Windows.Forms.TextBox txtLoginId;
+        internal System.Windows.Forms.TextBox txtLoginPassword;
         internal System.Windows.Forms.TextBox txtPetaGroupId;
         internal System.Windows.Forms.TextBox txtSaveArticleDirectory;
         internal System.Windows.Forms.DataGridViewLinkColumn view;
@@ -312,73 +379,7 @@ namespace AmebaBest
         internal System.Windows.Forms.WebBrowser wbPeta;
         internal System.Windows.Forms.WebBrowser wbPetaGroup;
         internal System.Windows.Forms.WebBrowser wbProfile;
-        internal System.Windows.Forms.Label lblLoginId;
-        internal System.Windows.Forms.Label lblLoginIdInput;
-        internal System.Windows.Forms.TextBox txtLoginId;
-        internal System.Windows.Forms.Label lblLoginPassword;
-        internal System.Windows.Forms.TextBox txtLoginPassword;
-        internal System.Windows.Forms.Button btnLoginRegist;
-        internal System.Windows.Forms.Button btnLoginDelete;
-        internal System.Windows.Forms.Button btnUpdate;
-        internal System.Windows.Forms.Label lblId;
-        internal System.Windows.Forms.Label lblIdCount;
-        internal System.Windows.Forms.TabControl tabControl1;
-        internal System.Windows.Forms.TabPage tabExtraction;
-        internal System.Windows.Forms.TabPage tabEditId;
-        internal System.Windows.Forms.TabPage tabNow;
-        internal System.Windows.Forms.TabPage tabArticle;
-        internal System.Windows.Forms.TabPage tabEditArticle;
-        internal System.Windows.Forms.TabPage tabSaveArticle;
-        internal System.Windows.Forms.TabPage tabAutoMode;
-        internal System.Windows.Forms.TabPage tabSettings;
-        internal System.Windows.Forms.Label lblExtractId;
-        internal System.Windows.Forms.GroupBox gpExtractionSearch;
-        internal System.Windows.Forms.Label lblExtractionSearchKeyword;
-        internal System.Windows.Forms.Label lblExtractionSearchHometown;
-        internal System.Windows.Forms.Label lblExtractionSearchAge;
-        internal System.Windows.Forms.RadioButton rbExtractionSearchWoman;
-        internal System.Windows.Forms.Label lblExtractionSearchBlood;
-        internal System.Windows.Forms.Label lblExtractionSearchJob;
-        internal System.Windows.Forms.Label lblEditIdSpace1;
-        internal System.Windows.Forms.Button btnEditIdRight1;
-        internal System.Windows.Forms.Button btnEditIdLeft1;
-        internal System.Windows.Forms.Button btnEditIdSelectAll1;
-        internal System.Windows.Forms.Button btnEditIdReleaseAll1;
-        internal System.Windows.Forms.Button btnEditIdDelete1;
-        internal System.Windows.Forms.Button btnEditIdUnique1;
-        internal System.Windows.Forms.Button btnEditIdBlackList1;
-        internal System.Windows.Forms.Button btnEditIdImport1;
-        internal System.Windows.Forms.Button btnEditIdExport1;
-        internal System.Windows.Forms.Label lblEditIdSpace2;
-        internal System.Windows.Forms.Button btnEditIdRight2;
-        internal System.Windows.Forms.Button btnEditIdLeft2;
-        internal System.Windows.Forms.Button btnEditIdSelectAll2;
-        internal System.Windows.Forms.Button btnEditIdReleaseAll2;
-        internal System.Windows.Forms.Button btnEditIdDelete2;
-        internal System.Windows.Forms.Button btnEditIdUnique2;
-        internal System.Windows.Forms.Button btnEditIdBlackList2;
-        internal System.Windows.Forms.Button btnEditIdImport2;
-        internal System.Windows.Forms.Button btnEditIdExport2;
-        internal System.Windows.Forms.Button btnNowTweet;
-        internal System.Windows.Forms.Button btnNowSocialSetting;
-        internal System.Windows.Forms.Button btnArticleDo;
-        internal System.Windows.Forms.Button btnArticleSend;
-        internal System.Windows.Forms.Button btnArticleSocialSetting;
-        internal System.Windows.Forms.RadioButton rbEditArticleDate;
-        internal System.Windows.Forms.Button btnEditArticleChange;
-        internal System.Windows.Forms.Button btnEditArticleSocialSetting;
-        internal System.Windows.Forms.Button btnSaveArticleAllSelect;
-        internal System.Windows.Forms.Button btnSaveArticleAllRelease;
-        internal System.Windows.Forms.Button btnSaveArticleBrowse;
-        internal System.Windows.Forms.Label lblAutoModeId;
-        internal System.Windows.Forms.CheckedListBox chklbAutoModeId;
-        internal System.Windows.Forms.Label lblAutoModeExtraction;
         internal System.Windows.Forms.ListBox lbAutoModeUpdateExtraction;
-        internal System.Windows.Forms.Button btnAutoModeExtractionSetting;
-        internal System.Windows.Forms.Label lblAutoModeWait;
-        internal System.Windows.Forms.Label lblSettingsSkipWait;
-        internal System.Windows.Forms.Label lblCommentName;
-        internal System.Windows.Forms.Label lblCommentUrl;
 
         private void InitializeComponent()
         {
@@ -386,15 +387,43 @@ namespace AmebaBest
             this.PR = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnAddReaderDo = new System.Windows.Forms.Button();
             this.btnAmemberDo = new System.Windows.Forms.Button();
+            this.btnArticleDo = new System.Windows.Forms.Button();
+            this.btnArticleSend = new System.Windows.Forms.Button();
+            this.btnArticleSocialSetting = new System.Windows.Forms.Button();
+            this.btnAutoModeExtractionSetting = new System.Windows.Forms.Button();
             this.btnBlackListDelete = new System.Windows.Forms.Button();
             this.btnBlackListExport = new System.Windows.Forms.Button();
             this.btnBlackListImport = new System.Windows.Forms.Button();
             this.btnBlackListRegist = new System.Windows.Forms.Button();
+            this.btnEditArticleChange = new System.Windows.Forms.Button();
             this.btnEditArticleGet = new System.Windows.Forms.Button();
+            this.btnEditArticleSocialSetting = new System.Windows.Forms.Button();
+            this.btnEditIdBlackList1 = new System.Windows.Forms.Button();
+            this.btnEditIdBlackList2 = new System.Windows.Forms.Button();
+            this.btnEditIdDelete1 = new System.Windows.Forms.Button();
+            this.btnEditIdDelete2 = new System.Windows.Forms.Button();
+            this.btnEditIdExport1 = new System.Windows.Forms.Button();
+            this.btnEditIdExport2 = new System.Windows.Forms.Button();
+            this.btnEditIdImport1 = new System.Windows.Forms.Button();
+            this.btnEditIdImport2 = new System.Windows.Forms.Button();
+            this.btnEditIdLeft1 = new System.Windows.Forms.Button();
+            this.btnEditIdLeft2 = new System.Windows.Forms.Button();
+            this.btnEditIdReleaseAll1 = new System.Windows.Forms.Button();
+            this.btnEditIdReleaseAll2 = new System.Windows.Forms.Button();
+            this.btnEditIdRight1 = new System.Windows.Forms.Button();
+            this.btnEditIdRight2 = new System.Windows.Forms.Button();
+            this.btnEditIdSelectAll1 = new System.Windows.Forms.Button();
+            this.btnEditIdSelectAll2 = new System.Windows.Forms.Button();
+            this.btnEditIdUnique1 = new System.Windows.Forms.Button();
+            this.btnEditIdUnique2 = new System.Windows.Forms.Button();
             this.btnExtractionGroupSearch = new System.Windows.Forms.Button();
             this.btnExtractionStart = new System.Windows.Forms.Button();
             this.btnFollowDo = new System.Windows.Forms.Button();
             this.btnLikeDo = new System.Windows.Forms.Button();
+            this.btnLoginDelete = new System.Windows.Forms.Button();
+            this.btnLoginRegist = new System.Windows.Forms.Button();
+            this.btnNowSocialSetting = new System.Windows.Forms.Button();
+            this.btnNowTweet = new System.Windows.Forms.Button();
             this.btnPetaDo = new System.Windows.Forms.Button();
             this.btnPetaGroupDo = new System.Windows.Forms.Button();
             this.btnPetaGroupSearch = new System.Windows.Forms.Button();
@@ -412,6 +441,9 @@ namespace AmebaBest
             this.btnRemoveReaderReleaseAll = new System.Windows.Forms.Button();
             this.btnRemoveReaderReleaseBlackList = new System.Windows.Forms.Button();
             this.btnRemoveReaderSelectAll = new System.Windows.Forms.Button();
+            this.btnSaveArticleAllRelease = new System.Windows.Forms.Button();
+            this.btnSaveArticleAllSelect = new System.Windows.Forms.Button();
+            this.btnSaveArticleBrowse = new System.Windows.Forms.Button();
             this.btnSaveArticleGet = new System.Windows.Forms.Button();
             this.btnSaveArticleSave = new System.Windows.Forms.Button();
             this.btnUnfollowDifference = new System.Windows.Forms.Button();
@@ -419,6 +451,7 @@ namespace AmebaBest
             this.btnUnfollowRelease = new System.Windows.Forms.Button();
             this.btnUnfollowReleaseAll = new System.Windows.Forms.Button();
             this.btnUnfollowSelectAll = new System.Windows.Forms.Button();
+            this.btnUpdate = new System.Windows.Forms.Button();
             this.cbArticleMixi = new System.Windows.Forms.CheckBox();
             this.cbArticleNow = new System.Windows.Forms.CheckBox();
             this.cbArticleTwitter = new System.Windows.Forms.CheckBox();
@@ -451,6 +484,7 @@ namespace AmebaBest
             this.chkSettingsSkipNotUpdate = new System.Windows.Forms.CheckBox();
             this.chkSettingsSkipNotViewFavorite = new System.Windows.Forms.CheckBox();
             this.chkSettingsSkipNotViewReader = new System.Windows.Forms.CheckBox();
+            this.chklbAutoModeId = new System.Windows.Forms.CheckedListBox();
             this.chklbEditIdSpace1 = new System.Windows.Forms.CheckedListBox();
             this.chklbEditIdSpace2 = new System.Windows.Forms.CheckedListBox();
             this.chklbSaveArticleSummary = new System.Windows.Forms.CheckedListBox();
@@ -464,6 +498,7 @@ namespace AmebaBest
             this.favorite = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.gpExtractionKeyWord = new System.Windows.Forms.GroupBox();
             this.gpExtractionPeta = new System.Windows.Forms.GroupBox();
+            this.gpExtractionSearch = new System.Windows.Forms.GroupBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label100 = new System.Windows.Forms.Label();
             this.label101 = new System.Windows.Forms.Label();
@@ -546,6 +581,7 @@ namespace AmebaBest
             this.lbEditArticleSummary = new System.Windows.Forms.ListBox();
             this.lbId = new System.Windows.Forms.ListBox();
             this.lbLoginId = new System.Windows.Forms.ListBox();
+            this.lbParse = new System.Windows.Forms.ListBox();
             this.lbRemoveReaderDifference = new System.Windows.Forms.ListBox();
             this.lbRemoveReaderFavorite = new System.Windows.Forms.ListBox();
             this.lbRemoveReaderReader = new System.Windows.Forms.ListBox();
@@ -565,20 +601,38 @@ namespace AmebaBest
             this.lblAmemberCountNow = new System.Windows.Forms.Label();
             this.lblAmemberCountSuccess = new System.Windows.Forms.Label();
             this.lblAmemberInumber = new System.Windows.Forms.Label();
+            this.lblAutoModeExtraction = new System.Windows.Forms.Label();
+            this.lblAutoModeId = new System.Windows.Forms.Label();
+            this.lblAutoModeWait = new System.Windows.Forms.Label();
+            this.lblCommentName = new System.Windows.Forms.Label();
+            this.lblCommentUrl = new System.Windows.Forms.Label();
+            this.lblEditIdSpace1 = new System.Windows.Forms.Label();
+            this.lblEditIdSpace2 = new System.Windows.Forms.Label();
+            this.lblExtractId = new System.Windows.Forms.Label();
             this.lblExtractionLike = new System.Windows.Forms.Label();
             this.lblExtractionName = new System.Windows.Forms.Label();
+            this.lblExtractionSearchAge = new System.Windows.Forms.Label();
+            this.lblExtractionSearchBlood = new System.Windows.Forms.Label();
+            this.lblExtractionSearchHometown = new System.Windows.Forms.Label();
+            this.lblExtractionSearchJob = new System.Windows.Forms.Label();
+            this.lblExtractionSearchKeyword = new System.Windows.Forms.Label();
             this.lblFollowCountAlready = new System.Windows.Forms.Label();
             this.lblFollowCountBlackList = new System.Windows.Forms.Label();
             this.lblFollowCountEntire = new System.Windows.Forms.Label();
             this.lblFollowCountError = new System.Windows.Forms.Label();
             this.lblFollowCountNow = new System.Windows.Forms.Label();
             this.lblFollowCountSuccess = new System.Windows.Forms.Label();
+            this.lblId = new System.Windows.Forms.Label();
+            this.lblIdCount = new System.Windows.Forms.Label();
             this.lblLikeCountAlready = new System.Windows.Forms.Label();
             this.lblLikeCountBlackList = new System.Windows.Forms.Label();
             this.lblLikeCountDenied = new System.Windows.Forms.Label();
             this.lblLikeCountEntire = new System.Windows.Forms.Label();
             this.lblLikeCountNow = new System.Windows.Forms.Label();
             this.lblLikeCountSuccess = new System.Windows.Forms.Label();
+            this.lblLoginId = new System.Windows.Forms.Label();
+            this.lblLoginIdInput = new System.Windows.Forms.Label();
+            this.lblLoginPassword = new System.Windows.Forms.Label();
             this.lblNowCountLength = new System.Windows.Forms.Label();
             this.lblPetaCountAlready = new System.Windows.Forms.Label();
             this.lblPetaCountBlackList = new System.Windows.Forms.Label();
@@ -596,6 +650,7 @@ namespace AmebaBest
             this.lblRemoveReaderDifference = new System.Windows.Forms.Label();
             this.lblRemoveReaderFavorite = new System.Windows.Forms.Label();
             this.lblRemoveReaderReader = new System.Windows.Forms.Label();
+            this.lblSettingsSkipWait = new System.Windows.Forms.Label();
             this.lblUnfollowCountEntire = new System.Windows.Forms.Label();
             this.lblUnfollowCountError = new System.Windows.Forms.Label();
             this.lblUnfollowCountNow = new System.Windows.Forms.Label();
@@ -634,10 +689,12 @@ namespace AmebaBest
             this.nudSettingsSkipNotUpdate = new System.Windows.Forms.NumericUpDown();
             this.pbAddReaderNumber = new System.Windows.Forms.PictureBox();
             this.pbAmemberNumber = new System.Windows.Forms.PictureBox();
+            this.rbEditArticleDate = new System.Windows.Forms.RadioButton();
             this.rbEditArticleNow = new System.Windows.Forms.RadioButton();
             this.rbExtractionArticle = new System.Windows.Forms.RadioButton();
             this.rbExtractionSearchMAW = new System.Windows.Forms.RadioButton();
             this.rbExtractionSearchMan = new System.Windows.Forms.RadioButton();
+            this.rbExtractionSearchWoman = new System.Windows.Forms.RadioButton();
             this.rbExtractionTitle = new System.Windows.Forms.RadioButton();
             this.rbPetaBlog = new System.Windows.Forms.RadioButton();
             this.rbPetaNow = new System.Windows.Forms.RadioButton();
@@ -655,12 +712,21 @@ namespace AmebaBest
             this.splitContainer7 = new System.Windows.Forms.SplitContainer();
             this.tabAddReader = new System.Windows.Forms.TabPage();
             this.tabAmember = new System.Windows.Forms.TabPage();
+            this.tabArticle = new System.Windows.Forms.TabPage();
+            this.tabAutoMode = new System.Windows.Forms.TabPage();
             this.tabBlackList = new System.Windows.Forms.TabPage();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabEditArticle = new System.Windows.Forms.TabPage();
+            this.tabEditId = new System.Windows.Forms.TabPage();
+            this.tabExtraction = new System.Windows.Forms.TabPage();
             this.tabFollow = new System.Windows.Forms.TabPage();
             this.tabLike = new System.Windows.Forms.TabPage();
+            this.tabNow = new System.Windows.Forms.TabPage();
             this.tabPeta = new System.Windows.Forms.TabPage();
             this.tabPetaGroup = new System.Windows.Forms.TabPage();
             this.tabRemoveReader = new System.Windows.Forms.TabPage();
+            this.tabSaveArticle = new System.Windows.Forms.TabPage();
+            this.tabSettings = new System.Windows.Forms.TabPage();
             this.tabUnfollow = new System.Windows.Forms.TabPage();
             this.target = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.txtAddReaderInumber = new System.Windows.Forms.TextBox();
@@ -672,6 +738,8 @@ namespace AmebaBest
             this.txtExtractionKeyWord = new System.Windows.Forms.TextBox();
             this.txtExtractionOtherId = new System.Windows.Forms.TextBox();
             this.txtExtractionSearchKeyword = new System.Windows.Forms.TextBox();
+            this.txtLoginId = new System.Windows.Forms.TextBox();
+            this.txtLoginPassword = new System.Windows.Forms.TextBox();
             this.txtPetaGroupId = new System.Windows.Forms.TextBox();
             this.txtSaveArticleDirectory = new System.Windows.Forms.TextBox();
             this.view = new System.Windows.Forms.DataGridViewLinkColumn();
@@ -684,81 +752,13 @@ namespace AmebaBest
             this.wbPeta = new System.Windows.Forms.WebBrowser();
             this.wbPetaGroup = new System.Windows.Forms.WebBrowser();
             this.wbProfile = new System.Windows.Forms.WebBrowser();
-            this.lblLoginId = new System.Windows.Forms.Label();
-            this.lblLoginIdInput = new System.Windows.Forms.Label();
-            this.txtLoginId = new System.Windows.Forms.TextBox();
-            this.lblLoginPassword = new System.Windows.Forms.Label();
-            this.txtLoginPassword = new System.Windows.Forms.TextBox();
-            this.btnLoginRegist = new System.Windows.Forms.Button();
-            this.btnLoginDelete = new System.Windows.Forms.Button();
-            this.btnUpdate = new System.Windows.Forms.Button();
-            this.lblId = new System.Windows.Forms.Label();
-            this.lblIdCount = new System.Windows.Forms.Label();
-            this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.tabExtraction = new System.Windows.Forms.TabPage();
-            this.tabEditId = new System.Windows.Forms.TabPage();
-            this.tabNow = new System.Windows.Forms.TabPage();
-            this.tabArticle = new System.Windows.Forms.TabPage();
-            this.tabEditArticle = new System.Windows.Forms.TabPage();
-            this.tabSaveArticle = new System.Windows.Forms.TabPage();
-            this.tabAutoMode = new System.Windows.Forms.TabPage();
-            this.tabSettings = new System.Windows.Forms.TabPage();
-            this.lblExtractId = new System.Windows.Forms.Label();
-            this.gpExtractionSearch = new System.Windows.Forms.GroupBox();
-            this.lblExtractionSearchKeyword = new System.Windows.Forms.Label();
-            this.lblExtractionSearchHometown = new System.Windows.Forms.Label();
-            this.lblExtractionSearchAge = new System.Windows.Forms.Label();
-            this.rbExtractionSearchWoman = new System.Windows.Forms.RadioButton();
-            this.lblExtractionSearchBlood = new System.Windows.Forms.Label();
-            this.lblExtractionSearchJob = new System.Windows.Forms.Label();
-            this.lblEditIdSpace1 = new System.Windows.Forms.Label();
-            this.btnEditIdRight1 = new System.Windows.Forms.Button();
-            this.btnEditIdLeft1 = new System.Windows.Forms.Button();
-            this.btnEditIdSelectAll1 = new System.Windows.Forms.Button();
-            this.btnEditIdReleaseAll1 = new System.Windows.Forms.Button();
-            this.btnEditIdDelete1 = new System.Windows.Forms.Button();
-            this.btnEditIdUnique1 = new System.Windows.Forms.Button();
-            this.btnEditIdBlackList1 = new System.Windows.Forms.Button();
-            this.btnEditIdImport1 = new System.Windows.Forms.Button();
-            this.btnEditIdExport1 = new System.Windows.Forms.Button();
-            this.lblEditIdSpace2 = new System.Windows.Forms.Label();
-            this.btnEditIdRight2 = new System.Windows.Forms.Button();
-            this.btnEditIdLeft2 = new System.Windows.Forms.Button();
-            this.btnEditIdSelectAll2 = new System.Windows.Forms.Button();
-            this.btnEditIdReleaseAll2 = new System.Windows.Forms.Button();
-            this.btnEditIdDelete2 = new System.Windows.Forms.Button();
-            this.btnEditIdUnique2 = new System.Windows.Forms.Button();
-            this.btnEditIdBlackList2 = new System.Windows.Forms.Button();
-            this.btnEditIdImport2 = new System.Windows.Forms.Button();
-            this.btnEditIdExport2 = new System.Windows.Forms.Button();
-            this.btnNowTweet = new System.Windows.Forms.Button();
-            this.btnNowSocialSetting = new System.Windows.Forms.Button();
-            this.btnArticleDo = new System.Windows.Forms.Button();
-            this.btnArticleSend = new System.Windows.Forms.Button();
-            this.btnArticleSocialSetting = new System.Windows.Forms.Button();
-            this.rbEditArticleDate = new System.Windows.Forms.RadioButton();
-            this.btnEditArticleChange = new System.Windows.Forms.Button();
-            this.btnEditArticleSocialSetting = new System.Windows.Forms.Button();
-            this.btnSaveArticleAllSelect = new System.Windows.Forms.Button();
-            this.btnSaveArticleAllRelease = new System.Windows.Forms.Button();
-            this.btnSaveArticleBrowse = new System.Windows.Forms.Button();
-            this.lblAutoModeId = new System.Windows.Forms.Label();
-            this.chklbAutoModeId = new System.Windows.Forms.CheckedListBox();
-            this.lblAutoModeExtraction = new System.Windows.Forms.Label();
             this.lbAutoModeUpdateExtraction = new System.Windows.Forms.ListBox();
-            this.btnAutoModeExtractionSetting = new System.Windows.Forms.Button();
-            this.lblAutoModeWait = new System.Windows.Forms.Label();
-            this.lblSettingsSkipWait = new System.Windows.Forms.Label();
-            this.lblCommentName = new System.Windows.Forms.Label();
-            this.lblCommentUrl = new System.Windows.Forms.Label();
             this.SuspendLayout();
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             // lblLoginId
             this.Controls.Add(this.lblLoginId);
-            this.lblLoginId.AutoSize = true;
             this.lblLoginId.Location = new System.Drawing.Point(8, 8);
-            this.lblLoginId.Name = "lblLoginId";
             this.lblLoginId.Text = "アカウント";
             // lbLoginId
             this.Controls.Add(this.lbLoginId);
@@ -768,46 +768,37 @@ namespace AmebaBest
             this.lbLoginId.ItemHeight = 12;
             // lblLoginIdInput
             this.Controls.Add(this.lblLoginIdInput);
-            this.lblLoginIdInput.AutoSize = true;
             this.lblLoginIdInput.Location = new System.Drawing.Point(8, 106);
-            this.lblLoginIdInput.Name = "lblLoginIdInput";
             this.lblLoginIdInput.Text = "ID";
             // txtLoginId
             this.Controls.Add(this.txtLoginId);
             this.txtLoginId.Location = new System.Drawing.Point(70, 103);
             this.txtLoginId.Size = new System.Drawing.Size(192, 19);
-            this.txtLoginId.Name = "txtLoginId";
             // lblLoginPassword
             this.Controls.Add(this.lblLoginPassword);
-            this.lblLoginPassword.AutoSize = true;
             this.lblLoginPassword.Location = new System.Drawing.Point(8, 130);
-            this.lblLoginPassword.Name = "lblLoginPassword";
             this.lblLoginPassword.Text = "パスワード";
             // txtLoginPassword
             this.Controls.Add(this.txtLoginPassword);
             this.txtLoginPassword.Location = new System.Drawing.Point(70, 127);
             this.txtLoginPassword.Size = new System.Drawing.Size(192, 19);
-            this.txtLoginPassword.Name = "txtLoginPassword";
             this.txtLoginPassword.PasswordChar = '*';
             // btnLoginRegist
             this.Controls.Add(this.btnLoginRegist);
             this.btnLoginRegist.Location = new System.Drawing.Point(8, 152);
             this.btnLoginRegist.Size = new System.Drawing.Size(80, 23);
-            this.btnLoginRegist.Name = "btnLoginRegist";
             this.btnLoginRegist.Text = "登録";
             this.btnLoginRegist.Click += new System.EventHandler(this.btnLoginRegist_Click);
             // btnLoginDelete
             this.Controls.Add(this.btnLoginDelete);
             this.btnLoginDelete.Location = new System.Drawing.Point(94, 152);
             this.btnLoginDelete.Size = new System.Drawing.Size(80, 23);
-            this.btnLoginDelete.Name = "btnLoginDelete";
             this.btnLoginDelete.Text = "削除";
             this.btnLoginDelete.Click += new System.EventHandler(this.btnLoginDelete_Click);
             // btnUpdate
             this.Controls.Add(this.btnUpdate);
             this.btnUpdate.Location = new System.Drawing.Point(180, 152);
             this.btnUpdate.Size = new System.Drawing.Size(82, 23);
-            this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Text = "ログイン";
             this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
             // wbProfile
@@ -817,15 +808,11 @@ namespace AmebaBest
             this.wbProfile.ScriptErrorsSuppressed = true;
             // lblId
             this.Controls.Add(this.lblId);
-            this.lblId.AutoSize = true;
             this.lblId.Location = new System.Drawing.Point(8, 258);
-            this.lblId.Name = "lblId";
             this.lblId.Text = "ID一覧";
             // lblIdCount
             this.Controls.Add(this.lblIdCount);
-            this.lblIdCount.AutoSize = true;
             this.lblIdCount.Location = new System.Drawing.Point(200, 258);
-            this.lblIdCount.Name = "lblIdCount";
             this.lblIdCount.Text = "0";
             // lbId
             this.Controls.Add(this.lbId);
@@ -837,21 +824,18 @@ namespace AmebaBest
             this.Controls.Add(this.tabControl1);
             this.tabControl1.Location = new System.Drawing.Point(274, 0);
             this.tabControl1.Size = new System.Drawing.Size(900, 868);
-            this.tabControl1.Name = "tabControl1";
             this.tabControl1.Multiline = true;
             this.tabControl1.SelectedIndex = 0;
             // tabExtraction
             this.tabControl1.Controls.Add(this.tabExtraction);
             this.tabExtraction.Location = new System.Drawing.Point(4, 40);
             this.tabExtraction.Size = new System.Drawing.Size(892, 824);
-            this.tabExtraction.Name = "tabExtraction";
             this.tabExtraction.Text = "ID抽出";
             this.tabExtraction.UseVisualStyleBackColor = true;
             // tabEditId
             this.tabControl1.Controls.Add(this.tabEditId);
             this.tabEditId.Location = new System.Drawing.Point(4, 40);
             this.tabEditId.Size = new System.Drawing.Size(892, 824);
-            this.tabEditId.Name = "tabEditId";
             this.tabEditId.Text = "ID編集";
             this.tabEditId.UseVisualStyleBackColor = true;
             // tabPeta
@@ -876,42 +860,36 @@ namespace AmebaBest
             this.tabControl1.Controls.Add(this.tabNow);
             this.tabNow.Location = new System.Drawing.Point(4, 40);
             this.tabNow.Size = new System.Drawing.Size(892, 824);
-            this.tabNow.Name = "tabNow";
             this.tabNow.Text = "なう";
             this.tabNow.UseVisualStyleBackColor = true;
             // tabArticle
             this.tabControl1.Controls.Add(this.tabArticle);
             this.tabArticle.Location = new System.Drawing.Point(4, 40);
             this.tabArticle.Size = new System.Drawing.Size(892, 824);
-            this.tabArticle.Name = "tabArticle";
             this.tabArticle.Text = "記事投稿";
             this.tabArticle.UseVisualStyleBackColor = true;
             // tabEditArticle
             this.tabControl1.Controls.Add(this.tabEditArticle);
             this.tabEditArticle.Location = new System.Drawing.Point(4, 40);
             this.tabEditArticle.Size = new System.Drawing.Size(892, 824);
-            this.tabEditArticle.Name = "tabEditArticle";
             this.tabEditArticle.Text = "記事一括変更";
             this.tabEditArticle.UseVisualStyleBackColor = true;
             // tabSaveArticle
             this.tabControl1.Controls.Add(this.tabSaveArticle);
             this.tabSaveArticle.Location = new System.Drawing.Point(4, 40);
             this.tabSaveArticle.Size = new System.Drawing.Size(892, 824);
-            this.tabSaveArticle.Name = "tabSaveArticle";
             this.tabSaveArticle.Text = "記事一括保存";
             this.tabSaveArticle.UseVisualStyleBackColor = true;
             // tabAutoMode
             this.tabControl1.Controls.Add(this.tabAutoMode);
             this.tabAutoMode.Location = new System.Drawing.Point(4, 40);
             this.tabAutoMode.Size = new System.Drawing.Size(892, 824);
-            this.tabAutoMode.Name = "tabAutoMode";
             this.tabAutoMode.Text = "自動モード";
             this.tabAutoMode.UseVisualStyleBackColor = true;
             // tabSettings
             this.tabControl1.Controls.Add(this.tabSettings);
             this.tabSettings.Location = new System.Drawing.Point(4, 40);
             this.tabSettings.Size = new System.Drawing.Size(892, 824);
-            this.tabSettings.Name = "tabSettings";
             this.tabSettings.Text = "設定";
             this.tabSettings.UseVisualStyleBackColor = true;
             // label3
@@ -923,9 +901,7 @@ namespace AmebaBest
             this.tabExtraction.Controls.Add(this.btnExtractionStart);
             // lblExtractId
             this.tabExtraction.Controls.Add(this.lblExtractId);
-            this.lblExtractId.AutoSize = true;
             this.lblExtractId.Location = new System.Drawing.Point(545, 31);
-            this.lblExtractId.Name = "lblExtractId";
             this.lblExtractId.Text = "抽出数";
             // nudExtractId
             this.tabExtraction.Controls.Add(this.nudExtractId);
@@ -960,14 +936,11 @@ namespace AmebaBest
             this.tabExtraction.Controls.Add(this.gpExtractionSearch);
             this.gpExtractionSearch.Location = new System.Drawing.Point(93, 520);
             this.gpExtractionSearch.Size = new System.Drawing.Size(641, 130);
-            this.gpExtractionSearch.Name = "gpExtractionSearch";
             this.gpExtractionSearch.Text = "プロフィール検索";
             this.gpExtractionSearch.Visible = false;
             // lblExtractionSearchKeyword
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchKeyword);
-            this.lblExtractionSearchKeyword.AutoSize = true;
             this.lblExtractionSearchKeyword.Location = new System.Drawing.Point(10, 32);
-            this.lblExtractionSearchKeyword.Name = "lblExtractionSearchKeyword";
             this.lblExtractionSearchKeyword.Text = "キーワード";
             // txtExtractionSearchKeyword
             this.gpExtractionSearch.Controls.Add(this.txtExtractionSearchKeyword);
@@ -975,18 +948,14 @@ namespace AmebaBest
             this.txtExtractionSearchKeyword.Size = new System.Drawing.Size(200, 19);
             // lblExtractionSearchHometown
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchHometown);
-            this.lblExtractionSearchHometown.AutoSize = true;
             this.lblExtractionSearchHometown.Location = new System.Drawing.Point(310, 32);
-            this.lblExtractionSearchHometown.Name = "lblExtractionSearchHometown";
             this.lblExtractionSearchHometown.Text = "出身地";
             // cmbExtractionSearchHometown
             this.gpExtractionSearch.Controls.Add(this.cmbExtractionSearchHometown);
             this.cmbExtractionSearchHometown.SelectedIndex = 0;
             // lblExtractionSearchAge
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchAge);
-            this.lblExtractionSearchAge.AutoSize = true;
             this.lblExtractionSearchAge.Location = new System.Drawing.Point(10, 70);
-            this.lblExtractionSearchAge.Name = "lblExtractionSearchAge";
             this.lblExtractionSearchAge.Text = "年齢";
             // nudExtractionSearchAgefrom
             this.gpExtractionSearch.Controls.Add(this.nudExtractionSearchAgefrom);
@@ -1014,24 +983,18 @@ namespace AmebaBest
             this.rbExtractionSearchMan.Text = "男性";
             // rbExtractionSearchWoman
             this.gpExtractionSearch.Controls.Add(this.rbExtractionSearchWoman);
-            this.rbExtractionSearchWoman.AutoSize = true;
             this.rbExtractionSearchWoman.Location = new System.Drawing.Point(390, 68);
-            this.rbExtractionSearchWoman.Name = "rbExtractionSearchWoman";
             this.rbExtractionSearchWoman.Text = "女性";
             // lblExtractionSearchBlood
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchBlood);
-            this.lblExtractionSearchBlood.AutoSize = true;
             this.lblExtractionSearchBlood.Location = new System.Drawing.Point(10, 102);
-            this.lblExtractionSearchBlood.Name = "lblExtractionSearchBlood";
             this.lblExtractionSearchBlood.Text = "血液型";
             // cmbExtractionSearchBlood
             this.gpExtractionSearch.Controls.Add(this.cmbExtractionSearchBlood);
             this.cmbExtractionSearchBlood.SelectedIndex = 0;
             // lblExtractionSearchJob
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchJob);
-            this.lblExtractionSearchJob.AutoSize = true;
             this.lblExtractionSearchJob.Location = new System.Drawing.Point(310, 102);
-            this.lblExtractionSearchJob.Name = "lblExtractionSearchJob";
             this.lblExtractionSearchJob.Text = "職業";
             // cmbExtractionSearchJob
             this.gpExtractionSearch.Controls.Add(this.cmbExtractionSearchJob);
@@ -1041,9 +1004,7 @@ namespace AmebaBest
             this.cmbExtractionSearchJob.SelectedIndex = 0;
             // lblEditIdSpace1
             this.tabEditId.Controls.Add(this.lblEditIdSpace1);
-            this.lblEditIdSpace1.AutoSize = true;
             this.lblEditIdSpace1.Location = new System.Drawing.Point(20, 20);
-            this.lblEditIdSpace1.Name = "lblEditIdSpace1";
             this.lblEditIdSpace1.Text = "スペース1";
             // chklbEditIdSpace1
             this.tabEditId.Controls.Add(this.chklbEditIdSpace1);
@@ -1054,70 +1015,59 @@ namespace AmebaBest
             this.tabEditId.Controls.Add(this.btnEditIdRight1);
             this.btnEditIdRight1.Location = new System.Drawing.Point(230, 40);
             this.btnEditIdRight1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdRight1.Name = "btnEditIdRight1";
             this.btnEditIdRight1.Text = "→";
             this.btnEditIdRight1.Click += new System.EventHandler(this.btnEditIdRight1_Click);
             // btnEditIdLeft1
             this.tabEditId.Controls.Add(this.btnEditIdLeft1);
             this.btnEditIdLeft1.Location = new System.Drawing.Point(230, 69);
             this.btnEditIdLeft1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdLeft1.Name = "btnEditIdLeft1";
             this.btnEditIdLeft1.Text = "←";
             this.btnEditIdLeft1.Click += new System.EventHandler(this.btnEditIdLeft1_Click);
             // btnEditIdSelectAll1
             this.tabEditId.Controls.Add(this.btnEditIdSelectAll1);
             this.btnEditIdSelectAll1.Location = new System.Drawing.Point(230, 98);
             this.btnEditIdSelectAll1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdSelectAll1.Name = "btnEditIdSelectAll1";
             this.btnEditIdSelectAll1.Text = "全選択";
             this.btnEditIdSelectAll1.Click += new System.EventHandler(this.btnEditIdSelectAll1_Click);
             // btnEditIdReleaseAll1
             this.tabEditId.Controls.Add(this.btnEditIdReleaseAll1);
             this.btnEditIdReleaseAll1.Location = new System.Drawing.Point(230, 127);
             this.btnEditIdReleaseAll1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdReleaseAll1.Name = "btnEditIdReleaseAll1";
             this.btnEditIdReleaseAll1.Text = "全解除";
             this.btnEditIdReleaseAll1.Click += new System.EventHandler(this.btnEditIdReleaseAll1_Click);
             // btnEditIdDelete1
             this.tabEditId.Controls.Add(this.btnEditIdDelete1);
             this.btnEditIdDelete1.Location = new System.Drawing.Point(230, 156);
             this.btnEditIdDelete1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdDelete1.Name = "btnEditIdDelete1";
             this.btnEditIdDelete1.Text = "削除";
             this.btnEditIdDelete1.Click += new System.EventHandler(this.btnEditIdDelete1_Click);
             // btnEditIdUnique1
             this.tabEditId.Controls.Add(this.btnEditIdUnique1);
             this.btnEditIdUnique1.Location = new System.Drawing.Point(230, 185);
             this.btnEditIdUnique1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdUnique1.Name = "btnEditIdUnique1";
             this.btnEditIdUnique1.Text = "重複削除";
             this.btnEditIdUnique1.Click += new System.EventHandler(this.btnEditIdUnique1_Click);
             // btnEditIdBlackList1
             this.tabEditId.Controls.Add(this.btnEditIdBlackList1);
             this.btnEditIdBlackList1.Location = new System.Drawing.Point(230, 214);
             this.btnEditIdBlackList1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdBlackList1.Name = "btnEditIdBlackList1";
             this.btnEditIdBlackList1.Text = "ブラックリスト";
             this.btnEditIdBlackList1.Click += new System.EventHandler(this.btnEditIdBlackList1_Click);
             // btnEditIdImport1
             this.tabEditId.Controls.Add(this.btnEditIdImport1);
             this.btnEditIdImport1.Location = new System.Drawing.Point(230, 243);
             this.btnEditIdImport1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdImport1.Name = "btnEditIdImport1";
             this.btnEditIdImport1.Text = "Import";
             this.btnEditIdImport1.Click += new System.EventHandler(this.btnEditIdImport1_Click);
             // btnEditIdExport1
             this.tabEditId.Controls.Add(this.btnEditIdExport1);
             this.btnEditIdExport1.Location = new System.Drawing.Point(230, 272);
             this.btnEditIdExport1.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdExport1.Name = "btnEditIdExport1";
             this.btnEditIdExport1.Text = "Export";
             this.btnEditIdExport1.Click += new System.EventHandler(this.btnEditIdExport1_Click);
             // lblEditIdSpace2
             this.tabEditId.Controls.Add(this.lblEditIdSpace2);
-            this.lblEditIdSpace2.AutoSize = true;
             this.lblEditIdSpace2.Location = new System.Drawing.Point(340, 20);
-            this.lblEditIdSpace2.Name = "lblEditIdSpace2";
             this.lblEditIdSpace2.Text = "スペース2";
             // chklbEditIdSpace2
             this.tabEditId.Controls.Add(this.chklbEditIdSpace2);
@@ -1128,63 +1078,54 @@ namespace AmebaBest
             this.tabEditId.Controls.Add(this.btnEditIdRight2);
             this.btnEditIdRight2.Location = new System.Drawing.Point(550, 40);
             this.btnEditIdRight2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdRight2.Name = "btnEditIdRight2";
             this.btnEditIdRight2.Text = "→";
             this.btnEditIdRight2.Click += new System.EventHandler(this.btnEditIdRight2_Click);
             // btnEditIdLeft2
             this.tabEditId.Controls.Add(this.btnEditIdLeft2);
             this.btnEditIdLeft2.Location = new System.Drawing.Point(550, 69);
             this.btnEditIdLeft2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdLeft2.Name = "btnEditIdLeft2";
             this.btnEditIdLeft2.Text = "←";
             this.btnEditIdLeft2.Click += new System.EventHandler(this.btnEditIdLeft2_Click);
             // btnEditIdSelectAll2
             this.tabEditId.Controls.Add(this.btnEditIdSelectAll2);
             this.btnEditIdSelectAll2.Location = new System.Drawing.Point(550, 98);
             this.btnEditIdSelectAll2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdSelectAll2.Name = "btnEditIdSelectAll2";
             this.btnEditIdSelectAll2.Text = "全選択";
             this.btnEditIdSelectAll2.Click += new System.EventHandler(this.btnEditIdSelectAll2_Click);
             // btnEditIdReleaseAll2
             this.tabEditId.Controls.Add(this.btnEditIdReleaseAll2);
             this.btnEditIdReleaseAll2.Location = new System.Drawing.Point(550, 127);
             this.btnEditIdReleaseAll2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdReleaseAll2.Name = "btnEditIdReleaseAll2";
             this.btnEditIdReleaseAll2.Text = "全解除";
             this.btnEditIdReleaseAll2.Click += new System.EventHandler(this.btnEditIdReleaseAll2_Click);
             // btnEditIdDelete2
             this.tabEditId.Controls.Add(this.btnEditIdDelete2);
             this.btnEditIdDelete2.Location = new System.Drawing.Point(550, 156);
             this.btnEditIdDelete2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdDelete2.Name = "btnEditIdDelete2";
             this.btnEditIdDelete2.Text = "削除";
             this.btnEditIdDelete2.Click += new System.EventHandler(this.btnEditIdDelete2_Click);
             // btnEditIdUnique2
             this.tabEditId.Controls.Add(this.btnEditIdUnique2);
             this.btnEditIdUnique2.Location = new System.Drawing.Point(550, 185);
             this.btnEditIdUnique2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdUnique2.Name = "btnEditIdUnique2";
             this.btnEditIdUnique2.Text = "重複削除";
             this.btnEditIdUnique2.Click += new System.EventHandler(this.btnEditIdUnique2_Click);
             // btnEditIdBlackList2
             this.tabEditId.Controls.Add(this.btnEditIdBlackList2);
             this.btnEditIdBlackList2.Location = new System.Drawing.Point(550, 214);
             this.btnEditIdBlackList2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdBlackList2.Name = "btnEditIdBlackList2";
             this.btnEditIdBlackList2.Text = "ブラックリスト";
             this.btnEditIdBlackList2.Click += new System.EventHandler(this.btnEditIdBlackList_Click);
             // btnEditIdImport2
             this.tabEditId.Controls.Add(this.btnEditIdImport2);
             this.btnEditIdImport2.Location = new System.Drawing.Point(550, 243);
             this.btnEditIdImport2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdImport2.Name = "btnEditIdImport2";
             this.btnEditIdImport2.Text = "Import";
             this.btnEditIdImport2.Click += new System.EventHandler(this.btnEditIdImport2_Click);
             // btnEditIdExport2
             this.tabEditId.Controls.Add(this.btnEditIdExport2);
             this.btnEditIdExport2.Location = new System.Drawing.Point(550, 272);
             this.btnEditIdExport2.Size = new System.Drawing.Size(90, 23);
-            this.btnEditIdExport2.Name = "btnEditIdExport2";
             this.btnEditIdExport2.Text = "Export";
             this.btnEditIdExport2.Click += new System.EventHandler(this.btn2EditIdExport_Click);
             // label54
@@ -1237,28 +1178,24 @@ namespace AmebaBest
             this.tabNow.Controls.Add(this.btnNowTweet);
             this.btnNowTweet.Location = new System.Drawing.Point(420, 126);
             this.btnNowTweet.Size = new System.Drawing.Size(100, 23);
-            this.btnNowTweet.Name = "btnNowTweet";
             this.btnNowTweet.Text = "投稿";
             this.btnNowTweet.Click += new System.EventHandler(this.btnNowTweet_Click);
             // btnNowSocialSetting
             this.tabNow.Controls.Add(this.btnNowSocialSetting);
             this.btnNowSocialSetting.Location = new System.Drawing.Point(420, 155);
             this.btnNowSocialSetting.Size = new System.Drawing.Size(100, 23);
-            this.btnNowSocialSetting.Name = "btnNowSocialSetting";
             this.btnNowSocialSetting.Text = "ソーシャル設定";
             this.btnNowSocialSetting.Click += new System.EventHandler(this.btnNowSocialSetting_Click);
             // btnArticleDo
             this.tabArticle.Controls.Add(this.btnArticleDo);
             this.btnArticleDo.Location = new System.Drawing.Point(20, 10);
             this.btnArticleDo.Size = new System.Drawing.Size(100, 23);
-            this.btnArticleDo.Name = "btnArticleDo";
             this.btnArticleDo.Text = "記事作成";
             this.btnArticleDo.Click += new System.EventHandler(this.btnArticleDo_Click);
             // btnArticleSend
             this.tabArticle.Controls.Add(this.btnArticleSend);
             this.btnArticleSend.Location = new System.Drawing.Point(126, 10);
             this.btnArticleSend.Size = new System.Drawing.Size(100, 23);
-            this.btnArticleSend.Name = "btnArticleSend";
             this.btnArticleSend.Text = "投稿";
             this.btnArticleSend.Click += new System.EventHandler(this.btnArticleSend_Click);
             // cbArticleNow
@@ -1277,7 +1214,6 @@ namespace AmebaBest
             this.tabArticle.Controls.Add(this.btnArticleSocialSetting);
             this.btnArticleSocialSetting.Location = new System.Drawing.Point(440, 10);
             this.btnArticleSocialSetting.Size = new System.Drawing.Size(100, 23);
-            this.btnArticleSocialSetting.Name = "btnArticleSocialSetting";
             this.btnArticleSocialSetting.Text = "ソーシャル設定";
             this.btnArticleSocialSetting.Click += new System.EventHandler(this.btnArticleSocialSetting_Click);
             // wbArticle
@@ -1304,9 +1240,7 @@ namespace AmebaBest
             this.rbEditArticleNow.Checked = true;
             // rbEditArticleDate
             this.tabEditArticle.Controls.Add(this.rbEditArticleDate);
-            this.rbEditArticleDate.AutoSize = true;
             this.rbEditArticleDate.Location = new System.Drawing.Point(640, 64);
-            this.rbEditArticleDate.Name = "rbEditArticleDate";
             this.rbEditArticleDate.Text = "指定日時";
             // dtpEditArticle
             this.tabEditArticle.Controls.Add(this.dtpEditArticle);
@@ -1330,14 +1264,12 @@ namespace AmebaBest
             this.tabEditArticle.Controls.Add(this.btnEditArticleChange);
             this.btnEditArticleChange.Location = new System.Drawing.Point(640, 200);
             this.btnEditArticleChange.Size = new System.Drawing.Size(100, 23);
-            this.btnEditArticleChange.Name = "btnEditArticleChange";
             this.btnEditArticleChange.Text = "変更";
             this.btnEditArticleChange.Click += new System.EventHandler(this.btnEditArticleChange_Click);
             // btnEditArticleSocialSetting
             this.tabEditArticle.Controls.Add(this.btnEditArticleSocialSetting);
             this.btnEditArticleSocialSetting.Location = new System.Drawing.Point(640, 229);
             this.btnEditArticleSocialSetting.Size = new System.Drawing.Size(100, 23);
-            this.btnEditArticleSocialSetting.Name = "btnEditArticleSocialSetting";
             this.btnEditArticleSocialSetting.Text = "ソーシャル設定";
             this.btnEditArticleSocialSetting.Click += new System.EventHandler(this.btnEditArticleSocialSetting_Click);
             // btnSaveArticleGet
@@ -1355,14 +1287,12 @@ namespace AmebaBest
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleAllSelect);
             this.btnSaveArticleAllSelect.Location = new System.Drawing.Point(640, 40);
             this.btnSaveArticleAllSelect.Size = new System.Drawing.Size(100, 23);
-            this.btnSaveArticleAllSelect.Name = "btnSaveArticleAllSelect";
             this.btnSaveArticleAllSelect.Text = "全選択";
             this.btnSaveArticleAllSelect.Click += new System.EventHandler(this.btnSaveArticleAllSelect_Click);
             // btnSaveArticleAllRelease
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleAllRelease);
             this.btnSaveArticleAllRelease.Location = new System.Drawing.Point(640, 69);
             this.btnSaveArticleAllRelease.Size = new System.Drawing.Size(100, 23);
-            this.btnSaveArticleAllRelease.Name = "btnSaveArticleAllRelease";
             this.btnSaveArticleAllRelease.Text = "全解除";
             this.btnSaveArticleAllRelease.Click += new System.EventHandler(this.btnSaveArticleAllRelease_Click);
             // txtSaveArticleDirectory
@@ -1373,7 +1303,6 @@ namespace AmebaBest
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleBrowse);
             this.btnSaveArticleBrowse.Location = new System.Drawing.Point(846, 108);
             this.btnSaveArticleBrowse.Size = new System.Drawing.Size(40, 23);
-            this.btnSaveArticleBrowse.Name = "btnSaveArticleBrowse";
             this.btnSaveArticleBrowse.Text = "参照";
             this.btnSaveArticleBrowse.Click += new System.EventHandler(this.btnSaveArticleBrowse_Click);
             // btnSaveArticleSave
@@ -1384,21 +1313,16 @@ namespace AmebaBest
             this.btnSaveArticleSave.Click += new System.EventHandler(this.btnSaveArticleSave_Click);
             // lblAutoModeId
             this.tabAutoMode.Controls.Add(this.lblAutoModeId);
-            this.lblAutoModeId.AutoSize = true;
             this.lblAutoModeId.Location = new System.Drawing.Point(20, 10);
-            this.lblAutoModeId.Name = "lblAutoModeId";
             this.lblAutoModeId.Text = "アカウント";
             // chklbAutoModeId
             this.tabAutoMode.Controls.Add(this.chklbAutoModeId);
             this.chklbAutoModeId.Location = new System.Drawing.Point(20, 28);
             this.chklbAutoModeId.Size = new System.Drawing.Size(200, 200);
-            this.chklbAutoModeId.Name = "chklbAutoModeId";
             this.chklbAutoModeId.FormattingEnabled = true;
             // lblAutoModeExtraction
             this.tabAutoMode.Controls.Add(this.lblAutoModeExtraction);
-            this.lblAutoModeExtraction.AutoSize = true;
             this.lblAutoModeExtraction.Location = new System.Drawing.Point(240, 10);
-            this.lblAutoModeExtraction.Name = "lblAutoModeExtraction";
             this.lblAutoModeExtraction.Text = "抽出設定";
             // lbAutoModeUpdateExtraction
             this.tabAutoMode.Controls.Add(this.lbAutoModeUpdateExtraction);
@@ -1411,19 +1335,18 @@ namespace AmebaBest
             this.tabAutoMode.Controls.Add(this.btnAutoModeExtractionSetting);
             this.btnAutoModeExtractionSetting.Location = new System.Drawing.Point(550, 28);
             this.btnAutoModeExtractionSetting.Size = new System.Drawing.Size(100, 23);
-            this.btnAutoModeExtractionSetting.Name = "btnAutoModeExtractionSetting";
             this.btnAutoModeExtractionSetting.Text = "抽出設定追加";
             this.btnAutoModeExtractionSetting.Click += new System.EventHandler(this.btnAutoModeExtractionSetting_Click);
             // lblAutoModeWait
             this.tabAutoMode.Controls.Add(this.lblAutoModeWait);
-            this.lblAutoModeWait.AutoSize = true;
             this.lblAutoModeWait.Location = new System.Drawing.Point(20, 240);
-            this.lblAutoModeWait.Name = "lblAutoModeWait";
             this.lblAutoModeWait.Text = "待機日";
             // dtpAutoModeWait
             this.tabAutoMode.Controls.Add(this.dtpAutoModeWait);
             this.dtpAutoModeWait.Location = new System.Drawing.Point(80, 236);
             this.dtpAutoModeWait.Size = new System.Drawing.Size(150, 19);
+            this.dtpAutoModeWait.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpAutoModeWait.CustomFormat = "yyyy/MM/dd";
             // rtbAutoModeLog
             this.tabAutoMode.Controls.Add(this.rtbAutoModeLog);
             this.rtbAutoModeLog.Location = new System.Drawing.Point(20, 270);
@@ -1463,9 +1386,7 @@ namespace AmebaBest
             this.chkSettingsSkipNotViewReader.Text = "読者非表示ならスキップ";
             // lblSettingsSkipWait
             this.tabSettings.Controls.Add(this.lblSettingsSkipWait);
-            this.lblSettingsSkipWait.AutoSize = true;
             this.lblSettingsSkipWait.Location = new System.Drawing.Point(20, 156);
-            this.lblSettingsSkipWait.Name = "lblSettingsSkipWait";
             this.lblSettingsSkipWait.Text = "スキップ時の待機(秒)";
             // nudSettingsSkipMin
             this.tabSettings.Controls.Add(this.nudSettingsSkipMin);
@@ -1483,9 +1404,7 @@ namespace AmebaBest
             this.cbSettingslbIdReset.Text = "抽出前にID一覧をクリアする";
             // lblCommentName
             this.tabSettings.Controls.Add(this.lblCommentName);
-            this.lblCommentName.AutoSize = true;
             this.lblCommentName.Location = new System.Drawing.Point(20, 214);
-            this.lblCommentName.Name = "lblCommentName";
             this.lblCommentName.Text = "コメント名";
             // txtCommentName
             this.tabSettings.Controls.Add(this.txtCommentName);
@@ -1493,9 +1412,7 @@ namespace AmebaBest
             this.txtCommentName.Size = new System.Drawing.Size(200, 19);
             // lblCommentUrl
             this.tabSettings.Controls.Add(this.lblCommentUrl);
-            this.lblCommentUrl.AutoSize = true;
             this.lblCommentUrl.Location = new System.Drawing.Point(20, 238);
-            this.lblCommentUrl.Name = "lblCommentUrl";
             this.lblCommentUrl.Text = "コメントURL";
             // txtCommentUrl
             this.tabSettings.Controls.Add(this.txtCommentUrl);

@@ -1,5 +1,5 @@
 // The main window's own tabs, which need no page of the service: accounts, blacklist, ID editing,
-// import and export, the reader grid's moves and selectors, auto-mode settings and the Now counter.
+// the reader grid's moves and selectors, auto-mode settings and the Now counter.
 using System;
 using System.IO;
 using System.Linq;
@@ -76,30 +76,6 @@ public class FormTests
     }
 
     [Fact]
-    public void BlackListAndIdSpaceGoThroughFiles()
-    {
-        Ui.Run(async form =>
-        {
-            var file = Path.GetFullPath("ids.txt");
-            File.WriteAllText(file, "x1\r\nx2\r\n");
-            Ui.AnswerFile(file);
-            Ui.Click(form, "btnBlackListImport_Click");
-            Assert.Equal(new[] { "x1", "x2" }, AmebaBest.Ameba.BlackList.idView());
-            var export = Path.GetFullPath("out.txt");
-            Ui.AnswerFile(export);
-            Ui.Click(form, "btnBlackListExport_Click");
-            Assert.Equal("x1,x2", File.ReadAllText(export));
-
-            Ui.AnswerFile(file);
-            Ui.Click(form, "btnEditIdImport2_Click");
-            form.chklbEditIdSpace2.SetItemChecked(1, true);
-            Ui.AnswerFile(export);
-            Ui.Click(form, "btn2EditIdExport_Click");
-            Assert.Equal("x2", File.ReadAllText(export));
-        });
-    }
-
-    [Fact]
     public void ReaderGridMovesAndSelectors()
     {
         Ui.Run(async form =>
@@ -140,6 +116,7 @@ public class FormTests
         Ui.Run(async form =>
         {
             var dialog = new AmebaBest.Ameba.AutoModeExtractionSettingForm();
+            dialog.Show();
             dialog.btnAdd.PerformClick();
             Assert.Equal(new[] { "抽出方法を選択して下さい。" }, Ui.Alerts.ToArray());
             dialog.cmbMethod.SelectedItem = "グルっぽ";

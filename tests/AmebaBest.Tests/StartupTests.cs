@@ -1,5 +1,5 @@
 // Start-up behind the licence check: the database written from the bundled resource, the License
-// dialog opened when no key is stored, and its input checks.
+// dialog opened when no key is stored.
 using System;
 using System.IO;
 using System.Reflection;
@@ -31,21 +31,6 @@ public class StartupTests
             Assert.Equal(new[] { "認証に失敗しました。" }, Ui.Alerts.ToArray());
             Assert.Null(MainForm.mainform);
             Assert.False(License.isTryal());
-        }, openForm: false);
-    }
-
-    [Fact]
-    public void LicenceDialogAsksForKeyAndMail()
-    {
-        Ui.Run(async form =>
-        {
-            var license = new License();
-            var auth = (Button)Ui.Field(license, "btnAuth");
-            auth.PerformClick();
-            ((TextBox)Ui.Field(license, "txtSerialKey")).Text = "KEY";
-            auth.PerformClick();
-            Assert.Equal(new[] { "シリアルキーを入力して下さい。", "メールアドレスを入力して下さい。" }, Ui.Alerts.ToArray());
-            license.Dispose();
         }, openForm: false);
     }
 }

@@ -19,51 +19,75 @@ static class Ui
     public static Func<Form, bool> OnDialog;
     // The answer given to a Yes/No message box.
     public static DialogResult Answer = DialogResult.Yes;
+    // The last handler a test clicked, named when a test hangs.
+    static string Last;
 
-    public static void Run(Func<MainForm, Task> body, bool openForm = true)
+    static SynchronizationContext ui;
+    // Exceptions thrown on the form's thread outside a test body (async void handlers).
+    public static readonly List<Exception> Errors = new List<Exception>();
+
+    // One Windows Forms thread serves every test, as one program's thread would.
+    static void start()
     {
-        Exception error = null;
+        if (ui != null) return;
+        var ready = new ManualResetEvent(false);
         var thread = new Thread(() =>
         {
-            var dir = Path.Combine(Path.GetTempPath(), "amebatest-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Directory.SetCurrentDirectory(dir);
-            File.WriteAllBytes("./ameba.db", AmebaBest.Properties.Resources.amebadb);
-            Directory.CreateDirectory(Application.StartupPath + "/log");
-            Alerts.Clear();
-            OnDialog = null;
-            Answer = DialogResult.Yes;
-            MainForm.cookies = null;
-            AmebaCommon.Login.current_id = "";
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            ui = SynchronizationContext.Current;
             var watcher = new System.Windows.Forms.Timer { Interval = 100 };
             watcher.Tick += (s, e) => answerDialogs();
             watcher.Start();
-            MainForm form = openForm ? new MainForm() : null;
-            var done = false;
-            Func<Task> wrapped = async () =>
-            {
-                try
-                {
-                    if (form != null)
-                    {
-                        form.Show();
-                        // MainForm_Load awaits the categories and the ready page.
-                        await Until(() => form.cbExtractionCategory.Items.Count > 0 && MainForm.CategoryID != null, 30);
-                    }
-                    await body(form);
-                }
-                catch (Exception e) { error = e; }
-                finally { done = true; }
-            };
-            SynchronizationContext.Current.Post(_ => wrapped(), null);
-            while (!done) { Application.DoEvents(); Thread.Sleep(5); }
-            watcher.Stop();
-            if (form != null) { form.Dispose(); }
+            Application.ThreadException += (s, e) => { Errors.Add(e.Exception); };
+            ready.Set();
+            Application.Run();
         });
+        thread.IsBackground = true;
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
-        if (!thread.Join(TimeSpan.FromMinutes(4))) { throw new TimeoutException("UI test did not end"); }
+        ready.WaitOne();
+    }
+
+    public static void Run(Func<MainForm, Task> body, bool openForm = true)
+    {
+        start();
+        var dir = Path.Combine(Path.GetTempPath(), "amebatest-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        Directory.SetCurrentDirectory(dir);
+        File.WriteAllBytes("./ameba.db", AmebaBest.Properties.Resources.amebadb);
+        Directory.CreateDirectory(Application.StartupPath + "/log");
+        Alerts.Clear();
+        OnDialog = null;
+        Answer = DialogResult.Yes;
+        Last = null;
+        MainForm.cookies = null;
+        AmebaCommon.Login.current_id = "";
+        Exception error = null;
+        var finished = new ManualResetEvent(false);
+        ui.Post(async _ =>
+        {
+            MainForm form = null;
+            try
+            {
+                if (openForm)
+                {
+                    form = new MainForm();
+                    form.Show();
+                    // MainForm_Load awaits the categories and the ready page.
+                    await Until(() => Errors.Count > 0 || form.cbExtractionCategory.Items.Count > 0 && MainForm.CategoryID != null, 30);
+                }
+                await body(form);
+            }
+            catch (Exception e) { error = e; }
+            finally
+            {
+                if (error == null && Errors.Count > 0) { error = Errors[0]; }
+                Errors.Clear();
+                if (form != null) { form.Dispose(); }
+                finished.Set();
+            }
+        }, null);
+        if (!finished.WaitOne(TimeSpan.FromMinutes(2))) { throw new TimeoutException("UI test did not end after " + Last); }
         if (error != null) { throw new Exception(error.Message, error); }
     }
 
@@ -93,21 +117,6 @@ static class Ui
         }
     }
 
-    // Answers the next file dialog with the given path, as a user typing it and pressing Save/Open.
-    public static void AnswerFile(string path)
-    {
-        OnDialog = f =>
-        {
-            var owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (owner == null || !(owner.GetValue(f) is FileDialog)) return false;
-            var dialog = owner.GetValue(f);
-            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
-            ((Button)Field(dialog, "openSaveButton")).PerformClick();
-            OnDialog = null;
-            return true;
-        };
-    }
-
     // Waits, letting the form's thread run, until the condition holds; fails after the timeout.
     public static async Task Until(Func<bool> condition, int seconds = 20)
     {
@@ -117,6 +126,17 @@ static class Ui
             if (DateTime.Now > end) throw new TimeoutException("condition not met in " + seconds + " s");
             await Task.Delay(50);
         }
+    }
+
+    // Logs the account in through the account box and the login button, as a user does.
+    public static async Task Login(MainForm form, string id)
+    {
+        AmebaBest.Ameba.Login.regist(id, id + "-pass");
+        form.lbLoginId.Items.Clear();
+        form.lbLoginId.Items.AddRange(AmebaBest.Ameba.Login.idView());
+        form.lbLoginId.SelectedItem = id;
+        Click(form, "btnUpdate_Click");
+        await Until(() => form.txtCommentUrl.Text == "http://ameblo.jp/" + id);
     }
 
     public static object Field(object target, string name)
@@ -132,6 +152,7 @@ static class Ui
     // Calls a private handler of the form as its control would.
     public static void Click(MainForm form, string handler)
     {
+        Last = handler;
         typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(form, new object[] { form, EventArgs.Empty });
     }
@@ -155,6 +176,32 @@ static class Stub
     }
 
     public static string Reset() { return send("reset", ""); }
+
+    // Loads the seed file's state changed by the test.
+    public static void Change(Action<Dictionary<string, object>> change)
+    {
+        var json = new System.Web.Script.Serialization.JavaScriptSerializer();
+        var state = (Dictionary<string, object>)json.DeserializeObject(Reset());
+        change(state);
+        Seed(json.Serialize(state));
+    }
+
+    public static Dictionary<string, object> Json()
+    {
+        return (Dictionary<string, object>)new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(State());
+    }
+
+    public static Dictionary<string, object> Member(Dictionary<string, object> state, string id)
+    {
+        return (Dictionary<string, object>)((Dictionary<string, object>)state["members"])[id];
+    }
+
+    public static string[] Ids(object list)
+    {
+        var ids = new List<string>();
+        foreach (var o in (object[])list) ids.Add(o is Dictionary<string, object> d ? (string)d["id"] : (string)o);
+        return ids.ToArray();
+    }
     public static string Seed(string json) { return send("seed", json); }
     public static string State() { return send("state", null); }
 }
