@@ -1050,7 +1050,7 @@ def make_certs():
     hosts_file = os.path.join(CA_DIR, "hosts.txt")
     if not (os.path.exists(ca_key) and os.path.exists(ca_crt)):
         run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-sha256", "-days", "3650",
-             "-keyout", ca_key, "-out", ca_crt, "-subj", "/CN=Stub Proxy Test CA",
+             "-keyout", ca_key, "-out", ca_crt, "-subj", "/CN=Stub Proxy Test CA " + secrets.token_hex(4),
              "-addext", "basicConstraints=critical,CA:TRUE",
              "-addext", "keyUsage=critical,keyCertSign,cRLSign"])
         for f in (leaf_crt, hosts_file):
