@@ -5,6 +5,10 @@
  * box was left empty, and closes. token returns a service's saved token, or "" when none is set.
  */
 using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace AmebaBest.Social
@@ -36,6 +40,38 @@ namespace AmebaBest.Social
                 return "";
             }
             return rows[0][0];
+        }
+
+        /// <summary>
+        /// 保存したトークンで status API に投稿する。トークンが無ければ何も送らない。
+        /// 失敗はコンソールに出すだけなので、呼び出し側は例外を扱わなくてよい。
+        /// </summary>
+        internal static async Task postStatus(string service, string url, string scheme, string text)
+        {
+            try
+            {
+                string saved = token(service);
+                if (saved == "")
+                {
+                    return;
+                }
+                using (var http = new HttpClient())
+                using (var request = new HttpRequestMessage(HttpMethod.Post, url))
+                {
+                    request.Headers.Authorization = new AuthenticationHeaderValue(scheme, saved);
+                    request.Content = new FormUrlEncodedContent(new Dictionary<string, string>() {
+                        {"status", text},
+                    });
+                    using (var response = await http.SendAsync(request))
+                    {
+                        response.EnsureSuccessStatusCode();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Common.exception(e);
+            }
         }
 
         /// <summary>
