@@ -173,8 +173,17 @@ namespace AmebaBest
             }
         }
 
+        /// <summary>
+        /// 入力したグルっぽのメンバーページを開く
+        /// </summary>
         private void btnExtractionGroupSearch_Click(object sender, EventArgs e)
         {
+            if (txtExtractionGroupId.Text == "")
+            {
+                Common.alert("グルっぽIDを入力して下さい。");
+                return;
+            }
+            System.Diagnostics.Process.Start("http://group.ameba.jp/members/?groupId=" + txtExtractionGroupId.Text + "&page=1");
         }
         #endregion
 
@@ -236,11 +245,6 @@ namespace AmebaBest
         #endregion
 
         #region 後で書く処理
-        private void btnPetaDo_Click(object sender, EventArgs e) { }
-        private void btnPetaGroupSearch_Click(object sender, EventArgs e) { }
-        private void btnPetaGroupDo_Click(object sender, EventArgs e) { }
-        private void btnLikeDo_Click(object sender, EventArgs e) { }
-        private void btnFollowDo_Click(object sender, EventArgs e) { }
         private void btnAmemberDo_Click(object sender, EventArgs e) { }
         private void txtAmemberInumber_KeyDown(object sender, KeyEventArgs e) { }
         private void btnAddReaderDo_Click(object sender, EventArgs e) { }

@@ -214,7 +214,7 @@ namespace AmebaCommon
         /// <summary>
         /// グループのIDを取得する
         /// </summary>
-        private async static Task<string[]> getGroupId(string sourceUrl)
+        internal async static Task<string[]> getGroupId(string sourceUrl)
         {
             string str = await hc.Navigate(sourceUrl);
             string forLoop = Regex.Replace(str, "^.*?<h2 class=\"memberList clearFix\">", "", RegexOptions.IgnoreCase);
