@@ -243,14 +243,5 @@ namespace AmebaBest
             if (nudPetaGroupMin.Value > nudPetaGroupMax.Value) { nudPetaGroupMin.Value = nudPetaGroupMax.Value; }
         }
         #endregion
-
-        #region 後で書く処理
-        private void btnAmemberDo_Click(object sender, EventArgs e) { }
-        private void txtAmemberInumber_KeyDown(object sender, KeyEventArgs e) { }
-        private void btnAddReaderDo_Click(object sender, EventArgs e) { }
-        private void txtAddReaderInumber_KeyDown(object sender, KeyEventArgs e) { }
-        private void chkAddReaderReadType_CheckedChanged(object sender, EventArgs e) { }
-        private void pb_Click(object sender, EventArgs e) { }
-        #endregion
     }
 }

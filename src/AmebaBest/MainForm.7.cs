@@ -17,7 +17,7 @@ namespace AmebaBest
 
         /// <summary>
         /// IDに順に処理を行う。counters は Status ごとの表示ラベル(無い Status は数えない)。
-        /// people が 0 か null なら休憩しない。Status.LIMIT で終了する。
+        /// min が null なら待機せず、people が 0 か null なら休憩しない。Status.LIMIT で終了する。
         /// </summary>
         private async Task doEach(Button button, string[] ids, int maxNum, NumericUpDown min, NumericUpDown max,
             NumericUpDown people, NumericUpDown rest, Label now, Label entire, Label blackList,
@@ -64,7 +64,7 @@ namespace AmebaBest
                     }
 
                     // 一件ごとの待機と、指定人数ごとの休憩
-                    await Task.Delay(random.Next((int)min.Value * 1000, (int)max.Value * 1000 + 1));
+                    if (min != null) await Task.Delay(random.Next((int)min.Value * 1000, (int)max.Value * 1000 + 1));
                     done++;
                     if (people != null && people.Value > 0 && done % (int)people.Value == 0)
                     {
