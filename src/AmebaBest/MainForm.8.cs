@@ -50,6 +50,7 @@ namespace AmebaBest
                 box.pb.Image = await hc.loadImageFromURL(reg.imageUrl);
                 box.lbl.Text = id + " : 画像の数字を入力して下さい。";
                 string number = await box.number.Task;
+                box.pb.Image = null;
                 status = await reg.send(id, number, options);
             }
             box.waiting = null;
