@@ -438,7 +438,7 @@ def h_ameblo(req):
                     '<h1 class="articleTitle">%s</h1>\n'
                     '<span class="articleTime"><time datetime="%s">%s</time></span>\n'
                     '<span class="articleTheme"><a href="http://ameblo.jp/%s/entrylist-1.html">%s</a></span>\n'
-                    '<div class="articleText">%s</div>'
+                    '<div class="articleText">%s</div><!--/articleText-->'
                     % (e(a["title"]), e(a["date"].replace(" ", "T")), e(a["date"]),
                        e(mid), e(a["theme"]), a["body"]))
     return not_found(req.path)

@@ -123,7 +123,7 @@ static class Ui
         var end = DateTime.Now.AddSeconds(seconds);
         while (!condition())
         {
-            if (DateTime.Now > end) throw new TimeoutException("condition not met in " + seconds + " s");
+            if (DateTime.Now > end) throw new TimeoutException("condition not met in " + seconds + " s" + (Errors.Count > 0 ? "; on the form's thread: " + Errors[0] : "") + "; alerts: " + string.Join(" / ", Alerts));
             await Task.Delay(50);
         }
     }
