@@ -1,5 +1,5 @@
 // The main window's own tabs, which need no page of the service: accounts, blacklist, ID editing,
-// the reader grid's moves and selectors, auto-mode settings and the Now counter.
+// import and export, the reader grid's moves and selectors, auto-mode settings and the Now counter.
 using System;
 using System.IO;
 using System.Linq;
@@ -72,6 +72,31 @@ public class FormTests
             Ui.Click(form, "btnEditIdLeft1_Click");
             Assert.Equal(new[] { "a", "c" }, items(form.lbId.Items));
             Assert.Equal("2", form.lblIdCount.Text);
+        });
+    }
+
+    [Fact]
+    public void BlackListAndIdSpaceGoThroughFiles()
+    {
+        Ui.Run(async form =>
+        {
+            var file = Path.GetFullPath("ids.txt");
+            File.WriteAllText(file, "x1\r\nx2\r\n");
+            Ui.AnswerFile(file);
+            Ui.Click(form, "btnBlackListImport_Click");
+            Assert.Equal(new[] { "x1", "x2" }, AmebaBest.Ameba.BlackList.idView());
+            var export = Path.GetFullPath("out.txt");
+            Ui.AnswerFile(export);
+            Ui.Click(form, "btnBlackListExport_Click");
+            Assert.Equal("x1,x2", File.ReadAllText(export));
+
+            Ui.AnswerFile(file);
+            Ui.Click(form, "btnEditIdImport2_Click");
+            form.chklbEditIdSpace2.SetItemChecked(1, true);
+            File.Delete(export);
+            Ui.AnswerFile(export);
+            Ui.Click(form, "btn2EditIdExport_Click");
+            Assert.Equal("x2", File.ReadAllText(export));
         });
     }
 

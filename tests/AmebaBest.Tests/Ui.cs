@@ -117,6 +117,21 @@ static class Ui
         }
     }
 
+    // Answers the next file dialog with the given path, as a user typing it and pressing Save/Open.
+    public static void AnswerFile(string path)
+    {
+        OnDialog = f =>
+        {
+            var owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+            var dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
+            if (dialog == null) return false;
+            OnDialog = null;
+            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+            ((Button)Field(dialog, "openSaveButton")).PerformClick();
+            return true;
+        };
+    }
+
     // Waits, letting the form's thread run, until the condition holds; fails after the timeout.
     public static async Task Until(Func<bool> condition, int seconds = 20)
     {
