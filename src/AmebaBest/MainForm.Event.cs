@@ -1,8 +1,8 @@
 /*
  * Gathers blog user IDs from the source picked in the extraction combo box and appends them to
  * lbId. It builds a page-URL template for that source and awaits the matching fetcher in
- * Ameba.Extraction, RemoveReader, Peta, Amember or Unfollow. Sources tied to the user's own
- * account check Ameba.Login.isLogin() first and stop with an alert if the user is not logged in.
+ * AmebaCommon.Extraction or Peta, or Ameba.RemoveReader, Amember or Unfollow. Sources tied to the
+ * user's own account check Ameba.Login.isLogin() first and stop with an alert if the user is not logged in.
  * The start button is disabled for the whole run, so a second extraction cannot begin until this
  * one ends.
  */
