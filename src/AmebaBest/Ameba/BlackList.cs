@@ -14,7 +14,7 @@ namespace AmebaBest.Ameba {
             if(id == "") return false;
             // 登録済みなら何もしない
             if(SQLite.select("SELECT amebaId FROM blacklist WHERE amebaId=@p0;", id).Length > 0) return false;
-            return SQLite.execute("INSERT OR IGNORE INTO blacklist (amebaId) VALUES (@p0);", id);
+            return SQLite.execute("INSERT INTO blacklist (amebaId) VALUES (@p0);", id);
         }
 
         // まとめて登録
