@@ -54,7 +54,17 @@ namespace AmebaBest
                         continue;
                     }
 
-                    int status = await action(id);
+                    int status;
+                    try
+                    {
+                        status = await action(id);
+                    }
+                    catch (Exception e)
+                    {
+                        // 一件の失敗はエラーとして数え、次のIDへ進む
+                        Common.exception(e);
+                        status = AmebaCommon.Status.ERROR;
+                    }
                     counts[status] = (counts.ContainsKey(status) ? counts[status] : 0) + 1;
                     if (counters.ContainsKey(status)) counters[status].Text = counts[status].ToString();
                     if (status == AmebaCommon.Status.LIMIT)

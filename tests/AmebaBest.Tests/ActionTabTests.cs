@@ -53,7 +53,8 @@ public class ActionTabTests
     [Fact]
     public void PetaGroupTakesMembersFromGroup()
     {
-        run("carol", async form =>
+        // alice is herself the group's first member: her own footprint fails and the run goes on.
+        run("alice", async form =>
         {
             form.txtPetaGroupId.Text = "";
             Ui.Click(form, "btnPetaGroupDo_Click");
@@ -63,8 +64,8 @@ public class ActionTabTests
             Ui.Click(form, "btnPetaGroupDo_Click");
             await Ui.Until(() => !form.btnPetaGroupDo.Enabled);
             await Ui.Until(() => form.btnPetaGroupDo.Enabled, 90);
-            foreach (var id in new[] { "alice", "bob", "erin" }) Assert.Contains("carol", footprintsOf(id));
-            Assert.Equal(new[] { "3", "1" }, new[] { form.lblPetaGroupCountSuccess.Text, form.lblPetaGroupCountBlackList.Text });
+            foreach (var id in new[] { "bob", "erin" }) Assert.Contains("alice", footprintsOf(id));
+            Assert.Equal(new[] { "2", "1", "1" }, new[] { form.lblPetaGroupCountSuccess.Text, form.lblPetaGroupCountBlackList.Text, form.lblPetaGroupCountError.Text });
         });
     }
 
