@@ -1,7 +1,8 @@
 /*
- * メイン画面の部品の宣言と InitializeComponent の第1部。部品をすべて作り、Part2/Part3 を呼び、
- * その二つが置かない部品(画面本体、タブ、アカウント欄、ID一覧、ID抽出・ID編集・ブラックリスト・なう・
- * 記事・自動モード・設定の各タブ)を配置して、イベントをつなぐ。
+ * Declares the main window's controls and holds part 1 of InitializeComponent. It creates every
+ * control, calls Part2 and Part3, then lays out what those two leave out (the window itself, the
+ * tabs, the account area, the ID list, and the extraction, ID-editing, blacklist, now, article,
+ * auto-mode and settings tabs) and wires the events.
  */
 using System;
 using System.Windows.Forms;
@@ -208,7 +209,6 @@ namespace AmebaBest
         internal System.Windows.Forms.ListBox lbEditArticleSummary;
         internal System.Windows.Forms.ListBox lbId;
         internal System.Windows.Forms.ListBox lbLoginId;
-        internal System.Windows.Forms.ListBox lbParse;
         internal System.Windows.Forms.ListBox lbRemoveReaderDifference;
         internal System.Windows.Forms.ListBox lbRemoveReaderFavorite;
         internal System.Windows.Forms.ListBox lbRemoveReaderReader;
@@ -581,7 +581,6 @@ namespace AmebaBest
             this.lbEditArticleSummary = new System.Windows.Forms.ListBox();
             this.lbId = new System.Windows.Forms.ListBox();
             this.lbLoginId = new System.Windows.Forms.ListBox();
-            this.lbParse = new System.Windows.Forms.ListBox();
             this.lbRemoveReaderDifference = new System.Windows.Forms.ListBox();
             this.lbRemoveReaderFavorite = new System.Windows.Forms.ListBox();
             this.lbRemoveReaderReader = new System.Windows.Forms.ListBox();
@@ -758,83 +757,104 @@ namespace AmebaBest
             this.InitializeComponentPart3();
             // lblLoginId
             this.Controls.Add(this.lblLoginId);
+            this.lblLoginId.AutoSize = true;
             this.lblLoginId.Location = new System.Drawing.Point(8, 8);
+            this.lblLoginId.Name = "lblLoginId";
             this.lblLoginId.Text = "アカウント";
             // lbLoginId
             this.Controls.Add(this.lbLoginId);
             this.lbLoginId.Location = new System.Drawing.Point(8, 24);
+            this.lbLoginId.Name = "lbLoginId";
             this.lbLoginId.Size = new System.Drawing.Size(254, 76);
             this.lbLoginId.FormattingEnabled = true;
             this.lbLoginId.ItemHeight = 12;
             // lblLoginIdInput
             this.Controls.Add(this.lblLoginIdInput);
+            this.lblLoginIdInput.AutoSize = true;
             this.lblLoginIdInput.Location = new System.Drawing.Point(8, 106);
+            this.lblLoginIdInput.Name = "lblLoginIdInput";
             this.lblLoginIdInput.Text = "ID";
             // txtLoginId
             this.Controls.Add(this.txtLoginId);
             this.txtLoginId.Location = new System.Drawing.Point(70, 103);
+            this.txtLoginId.Name = "txtLoginId";
             this.txtLoginId.Size = new System.Drawing.Size(192, 19);
             // lblLoginPassword
             this.Controls.Add(this.lblLoginPassword);
+            this.lblLoginPassword.AutoSize = true;
             this.lblLoginPassword.Location = new System.Drawing.Point(8, 130);
+            this.lblLoginPassword.Name = "lblLoginPassword";
             this.lblLoginPassword.Text = "パスワード";
             // txtLoginPassword
             this.Controls.Add(this.txtLoginPassword);
             this.txtLoginPassword.Location = new System.Drawing.Point(70, 127);
+            this.txtLoginPassword.Name = "txtLoginPassword";
             this.txtLoginPassword.Size = new System.Drawing.Size(192, 19);
             this.txtLoginPassword.PasswordChar = '*';
             // btnLoginRegist
             this.Controls.Add(this.btnLoginRegist);
             this.btnLoginRegist.Location = new System.Drawing.Point(8, 152);
+            this.btnLoginRegist.Name = "btnLoginRegist";
             this.btnLoginRegist.Size = new System.Drawing.Size(80, 23);
             this.btnLoginRegist.Text = "登録";
             this.btnLoginRegist.Click += new System.EventHandler(this.btnLoginRegist_Click);
             // btnLoginDelete
             this.Controls.Add(this.btnLoginDelete);
             this.btnLoginDelete.Location = new System.Drawing.Point(94, 152);
+            this.btnLoginDelete.Name = "btnLoginDelete";
             this.btnLoginDelete.Size = new System.Drawing.Size(80, 23);
             this.btnLoginDelete.Text = "削除";
             this.btnLoginDelete.Click += new System.EventHandler(this.btnLoginDelete_Click);
             // btnUpdate
             this.Controls.Add(this.btnUpdate);
             this.btnUpdate.Location = new System.Drawing.Point(180, 152);
+            this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(82, 23);
             this.btnUpdate.Text = "ログイン";
             this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
             // wbProfile
             this.Controls.Add(this.wbProfile);
             this.wbProfile.Location = new System.Drawing.Point(8, 181);
+            this.wbProfile.Name = "wbProfile";
             this.wbProfile.Size = new System.Drawing.Size(254, 70);
             this.wbProfile.ScriptErrorsSuppressed = true;
             // lblId
             this.Controls.Add(this.lblId);
+            this.lblId.AutoSize = true;
             this.lblId.Location = new System.Drawing.Point(8, 258);
+            this.lblId.Name = "lblId";
             this.lblId.Text = "ID一覧";
             // lblIdCount
             this.Controls.Add(this.lblIdCount);
+            this.lblIdCount.AutoSize = true;
             this.lblIdCount.Location = new System.Drawing.Point(200, 258);
+            this.lblIdCount.Name = "lblIdCount";
             this.lblIdCount.Text = "0";
             // lbId
             this.Controls.Add(this.lbId);
             this.lbId.Location = new System.Drawing.Point(8, 274);
+            this.lbId.Name = "lbId";
             this.lbId.Size = new System.Drawing.Size(254, 590);
             this.lbId.FormattingEnabled = true;
             this.lbId.ItemHeight = 12;
             // tabControl1
             this.Controls.Add(this.tabControl1);
             this.tabControl1.Location = new System.Drawing.Point(274, 0);
+            this.tabControl1.Name = "tabControl1";
             this.tabControl1.Size = new System.Drawing.Size(900, 868);
             this.tabControl1.Multiline = true;
             this.tabControl1.SelectedIndex = 0;
             // tabExtraction
             this.tabControl1.Controls.Add(this.tabExtraction);
             this.tabExtraction.Location = new System.Drawing.Point(4, 40);
+            this.tabExtraction.Name = "tabExtraction";
             this.tabExtraction.Size = new System.Drawing.Size(892, 824);
             this.tabExtraction.Text = "ID抽出";
             this.tabExtraction.UseVisualStyleBackColor = true;
             // tabEditId
             this.tabControl1.Controls.Add(this.tabEditId);
             this.tabEditId.Location = new System.Drawing.Point(4, 40);
+            this.tabEditId.Name = "tabEditId";
             this.tabEditId.Size = new System.Drawing.Size(892, 824);
             this.tabEditId.Text = "ID編集";
             this.tabEditId.UseVisualStyleBackColor = true;
@@ -859,36 +879,42 @@ namespace AmebaBest
             // tabNow
             this.tabControl1.Controls.Add(this.tabNow);
             this.tabNow.Location = new System.Drawing.Point(4, 40);
+            this.tabNow.Name = "tabNow";
             this.tabNow.Size = new System.Drawing.Size(892, 824);
             this.tabNow.Text = "なう";
             this.tabNow.UseVisualStyleBackColor = true;
             // tabArticle
             this.tabControl1.Controls.Add(this.tabArticle);
             this.tabArticle.Location = new System.Drawing.Point(4, 40);
+            this.tabArticle.Name = "tabArticle";
             this.tabArticle.Size = new System.Drawing.Size(892, 824);
             this.tabArticle.Text = "記事投稿";
             this.tabArticle.UseVisualStyleBackColor = true;
             // tabEditArticle
             this.tabControl1.Controls.Add(this.tabEditArticle);
             this.tabEditArticle.Location = new System.Drawing.Point(4, 40);
+            this.tabEditArticle.Name = "tabEditArticle";
             this.tabEditArticle.Size = new System.Drawing.Size(892, 824);
             this.tabEditArticle.Text = "記事一括変更";
             this.tabEditArticle.UseVisualStyleBackColor = true;
             // tabSaveArticle
             this.tabControl1.Controls.Add(this.tabSaveArticle);
             this.tabSaveArticle.Location = new System.Drawing.Point(4, 40);
+            this.tabSaveArticle.Name = "tabSaveArticle";
             this.tabSaveArticle.Size = new System.Drawing.Size(892, 824);
             this.tabSaveArticle.Text = "記事一括保存";
             this.tabSaveArticle.UseVisualStyleBackColor = true;
             // tabAutoMode
             this.tabControl1.Controls.Add(this.tabAutoMode);
             this.tabAutoMode.Location = new System.Drawing.Point(4, 40);
+            this.tabAutoMode.Name = "tabAutoMode";
             this.tabAutoMode.Size = new System.Drawing.Size(892, 824);
             this.tabAutoMode.Text = "自動モード";
             this.tabAutoMode.UseVisualStyleBackColor = true;
             // tabSettings
             this.tabControl1.Controls.Add(this.tabSettings);
             this.tabSettings.Location = new System.Drawing.Point(4, 40);
+            this.tabSettings.Name = "tabSettings";
             this.tabSettings.Size = new System.Drawing.Size(892, 824);
             this.tabSettings.Text = "設定";
             this.tabSettings.UseVisualStyleBackColor = true;
@@ -901,11 +927,14 @@ namespace AmebaBest
             this.tabExtraction.Controls.Add(this.btnExtractionStart);
             // lblExtractId
             this.tabExtraction.Controls.Add(this.lblExtractId);
+            this.lblExtractId.AutoSize = true;
             this.lblExtractId.Location = new System.Drawing.Point(545, 31);
+            this.lblExtractId.Name = "lblExtractId";
             this.lblExtractId.Text = "抽出数";
             // nudExtractId
             this.tabExtraction.Controls.Add(this.nudExtractId);
             this.nudExtractId.Location = new System.Drawing.Point(590, 28);
+            this.nudExtractId.Name = "nudExtractId";
             this.nudExtractId.Size = new System.Drawing.Size(60, 19);
             this.nudExtractId.Maximum = new decimal(99999);
             this.nudExtractId.Minimum = new decimal(1);
@@ -926,6 +955,7 @@ namespace AmebaBest
             // txtExtractionGroupId
             this.tabExtraction.Controls.Add(this.txtExtractionGroupId);
             this.txtExtractionGroupId.Location = new System.Drawing.Point(93, 430);
+            this.txtExtractionGroupId.Name = "txtExtractionGroupId";
             this.txtExtractionGroupId.Size = new System.Drawing.Size(180, 19);
             this.txtExtractionGroupId.Visible = false;
             // btnExtractionGroupSearch
@@ -935,31 +965,40 @@ namespace AmebaBest
             // gpExtractionSearch
             this.tabExtraction.Controls.Add(this.gpExtractionSearch);
             this.gpExtractionSearch.Location = new System.Drawing.Point(93, 520);
+            this.gpExtractionSearch.Name = "gpExtractionSearch";
             this.gpExtractionSearch.Size = new System.Drawing.Size(641, 130);
             this.gpExtractionSearch.Text = "プロフィール検索";
             this.gpExtractionSearch.Visible = false;
             // lblExtractionSearchKeyword
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchKeyword);
+            this.lblExtractionSearchKeyword.AutoSize = true;
             this.lblExtractionSearchKeyword.Location = new System.Drawing.Point(10, 32);
+            this.lblExtractionSearchKeyword.Name = "lblExtractionSearchKeyword";
             this.lblExtractionSearchKeyword.Text = "キーワード";
             // txtExtractionSearchKeyword
             this.gpExtractionSearch.Controls.Add(this.txtExtractionSearchKeyword);
             this.txtExtractionSearchKeyword.Location = new System.Drawing.Point(87, 29);
+            this.txtExtractionSearchKeyword.Name = "txtExtractionSearchKeyword";
             this.txtExtractionSearchKeyword.Size = new System.Drawing.Size(200, 19);
             // lblExtractionSearchHometown
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchHometown);
+            this.lblExtractionSearchHometown.AutoSize = true;
             this.lblExtractionSearchHometown.Location = new System.Drawing.Point(310, 32);
+            this.lblExtractionSearchHometown.Name = "lblExtractionSearchHometown";
             this.lblExtractionSearchHometown.Text = "出身地";
             // cmbExtractionSearchHometown
             this.gpExtractionSearch.Controls.Add(this.cmbExtractionSearchHometown);
             this.cmbExtractionSearchHometown.SelectedIndex = 0;
             // lblExtractionSearchAge
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchAge);
+            this.lblExtractionSearchAge.AutoSize = true;
             this.lblExtractionSearchAge.Location = new System.Drawing.Point(10, 70);
+            this.lblExtractionSearchAge.Name = "lblExtractionSearchAge";
             this.lblExtractionSearchAge.Text = "年齢";
             // nudExtractionSearchAgefrom
             this.gpExtractionSearch.Controls.Add(this.nudExtractionSearchAgefrom);
             this.nudExtractionSearchAgefrom.Location = new System.Drawing.Point(87, 68);
+            this.nudExtractionSearchAgefrom.Name = "nudExtractionSearchAgefrom";
             this.nudExtractionSearchAgefrom.Size = new System.Drawing.Size(50, 19);
             this.nudExtractionSearchAgefrom.Maximum = new decimal(120);
             // label4
@@ -967,6 +1006,7 @@ namespace AmebaBest
             // nudExtractionSearchAgeto
             this.gpExtractionSearch.Controls.Add(this.nudExtractionSearchAgeto);
             this.nudExtractionSearchAgeto.Location = new System.Drawing.Point(161, 68);
+            this.nudExtractionSearchAgeto.Name = "nudExtractionSearchAgeto";
             this.nudExtractionSearchAgeto.Size = new System.Drawing.Size(50, 19);
             this.nudExtractionSearchAgeto.Maximum = new decimal(120);
             this.nudExtractionSearchAgeto.Value = new decimal(120);
@@ -974,27 +1014,40 @@ namespace AmebaBest
             this.gpExtractionSearch.Controls.Add(this.label5);
             // rbExtractionSearchMAW
             this.gpExtractionSearch.Controls.Add(this.rbExtractionSearchMAW);
+            this.rbExtractionSearchMAW.AutoSize = true;
             this.rbExtractionSearchMAW.Location = new System.Drawing.Point(250, 68);
+            this.rbExtractionSearchMAW.Name = "rbExtractionSearchMAW";
+            this.rbExtractionSearchMAW.Size = new System.Drawing.Size(71, 16);
             this.rbExtractionSearchMAW.Text = "指定なし";
             this.rbExtractionSearchMAW.Checked = true;
             // rbExtractionSearchMan
             this.gpExtractionSearch.Controls.Add(this.rbExtractionSearchMan);
+            this.rbExtractionSearchMan.AutoSize = true;
             this.rbExtractionSearchMan.Location = new System.Drawing.Point(330, 68);
+            this.rbExtractionSearchMan.Name = "rbExtractionSearchMan";
+            this.rbExtractionSearchMan.Size = new System.Drawing.Size(47, 16);
             this.rbExtractionSearchMan.Text = "男性";
             // rbExtractionSearchWoman
             this.gpExtractionSearch.Controls.Add(this.rbExtractionSearchWoman);
+            this.rbExtractionSearchWoman.AutoSize = true;
             this.rbExtractionSearchWoman.Location = new System.Drawing.Point(390, 68);
+            this.rbExtractionSearchWoman.Name = "rbExtractionSearchWoman";
+            this.rbExtractionSearchWoman.Size = new System.Drawing.Size(47, 16);
             this.rbExtractionSearchWoman.Text = "女性";
             // lblExtractionSearchBlood
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchBlood);
+            this.lblExtractionSearchBlood.AutoSize = true;
             this.lblExtractionSearchBlood.Location = new System.Drawing.Point(10, 102);
+            this.lblExtractionSearchBlood.Name = "lblExtractionSearchBlood";
             this.lblExtractionSearchBlood.Text = "血液型";
             // cmbExtractionSearchBlood
             this.gpExtractionSearch.Controls.Add(this.cmbExtractionSearchBlood);
             this.cmbExtractionSearchBlood.SelectedIndex = 0;
             // lblExtractionSearchJob
             this.gpExtractionSearch.Controls.Add(this.lblExtractionSearchJob);
+            this.lblExtractionSearchJob.AutoSize = true;
             this.lblExtractionSearchJob.Location = new System.Drawing.Point(310, 102);
+            this.lblExtractionSearchJob.Name = "lblExtractionSearchJob";
             this.lblExtractionSearchJob.Text = "職業";
             // cmbExtractionSearchJob
             this.gpExtractionSearch.Controls.Add(this.cmbExtractionSearchJob);
@@ -1004,143 +1057,172 @@ namespace AmebaBest
             this.cmbExtractionSearchJob.SelectedIndex = 0;
             // lblEditIdSpace1
             this.tabEditId.Controls.Add(this.lblEditIdSpace1);
+            this.lblEditIdSpace1.AutoSize = true;
             this.lblEditIdSpace1.Location = new System.Drawing.Point(20, 20);
+            this.lblEditIdSpace1.Name = "lblEditIdSpace1";
             this.lblEditIdSpace1.Text = "スペース1";
             // chklbEditIdSpace1
             this.tabEditId.Controls.Add(this.chklbEditIdSpace1);
             this.chklbEditIdSpace1.Location = new System.Drawing.Point(20, 40);
+            this.chklbEditIdSpace1.Name = "chklbEditIdSpace1";
             this.chklbEditIdSpace1.Size = new System.Drawing.Size(200, 500);
             this.chklbEditIdSpace1.FormattingEnabled = true;
             // btnEditIdRight1
             this.tabEditId.Controls.Add(this.btnEditIdRight1);
             this.btnEditIdRight1.Location = new System.Drawing.Point(230, 40);
+            this.btnEditIdRight1.Name = "btnEditIdRight1";
             this.btnEditIdRight1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdRight1.Text = "→";
             this.btnEditIdRight1.Click += new System.EventHandler(this.btnEditIdRight1_Click);
             // btnEditIdLeft1
             this.tabEditId.Controls.Add(this.btnEditIdLeft1);
             this.btnEditIdLeft1.Location = new System.Drawing.Point(230, 69);
+            this.btnEditIdLeft1.Name = "btnEditIdLeft1";
             this.btnEditIdLeft1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdLeft1.Text = "←";
             this.btnEditIdLeft1.Click += new System.EventHandler(this.btnEditIdLeft1_Click);
             // btnEditIdSelectAll1
             this.tabEditId.Controls.Add(this.btnEditIdSelectAll1);
             this.btnEditIdSelectAll1.Location = new System.Drawing.Point(230, 98);
+            this.btnEditIdSelectAll1.Name = "btnEditIdSelectAll1";
             this.btnEditIdSelectAll1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdSelectAll1.Text = "全選択";
             this.btnEditIdSelectAll1.Click += new System.EventHandler(this.btnEditIdSelectAll1_Click);
             // btnEditIdReleaseAll1
             this.tabEditId.Controls.Add(this.btnEditIdReleaseAll1);
             this.btnEditIdReleaseAll1.Location = new System.Drawing.Point(230, 127);
+            this.btnEditIdReleaseAll1.Name = "btnEditIdReleaseAll1";
             this.btnEditIdReleaseAll1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdReleaseAll1.Text = "全解除";
             this.btnEditIdReleaseAll1.Click += new System.EventHandler(this.btnEditIdReleaseAll1_Click);
             // btnEditIdDelete1
             this.tabEditId.Controls.Add(this.btnEditIdDelete1);
             this.btnEditIdDelete1.Location = new System.Drawing.Point(230, 156);
+            this.btnEditIdDelete1.Name = "btnEditIdDelete1";
             this.btnEditIdDelete1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdDelete1.Text = "削除";
             this.btnEditIdDelete1.Click += new System.EventHandler(this.btnEditIdDelete1_Click);
             // btnEditIdUnique1
             this.tabEditId.Controls.Add(this.btnEditIdUnique1);
             this.btnEditIdUnique1.Location = new System.Drawing.Point(230, 185);
+            this.btnEditIdUnique1.Name = "btnEditIdUnique1";
             this.btnEditIdUnique1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdUnique1.Text = "重複削除";
             this.btnEditIdUnique1.Click += new System.EventHandler(this.btnEditIdUnique1_Click);
             // btnEditIdBlackList1
             this.tabEditId.Controls.Add(this.btnEditIdBlackList1);
             this.btnEditIdBlackList1.Location = new System.Drawing.Point(230, 214);
+            this.btnEditIdBlackList1.Name = "btnEditIdBlackList1";
             this.btnEditIdBlackList1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdBlackList1.Text = "ブラックリスト";
             this.btnEditIdBlackList1.Click += new System.EventHandler(this.btnEditIdBlackList1_Click);
             // btnEditIdImport1
             this.tabEditId.Controls.Add(this.btnEditIdImport1);
             this.btnEditIdImport1.Location = new System.Drawing.Point(230, 243);
+            this.btnEditIdImport1.Name = "btnEditIdImport1";
             this.btnEditIdImport1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdImport1.Text = "Import";
             this.btnEditIdImport1.Click += new System.EventHandler(this.btnEditIdImport1_Click);
             // btnEditIdExport1
             this.tabEditId.Controls.Add(this.btnEditIdExport1);
             this.btnEditIdExport1.Location = new System.Drawing.Point(230, 272);
+            this.btnEditIdExport1.Name = "btnEditIdExport1";
             this.btnEditIdExport1.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdExport1.Text = "Export";
             this.btnEditIdExport1.Click += new System.EventHandler(this.btnEditIdExport1_Click);
             // lblEditIdSpace2
             this.tabEditId.Controls.Add(this.lblEditIdSpace2);
+            this.lblEditIdSpace2.AutoSize = true;
             this.lblEditIdSpace2.Location = new System.Drawing.Point(340, 20);
+            this.lblEditIdSpace2.Name = "lblEditIdSpace2";
             this.lblEditIdSpace2.Text = "スペース2";
             // chklbEditIdSpace2
             this.tabEditId.Controls.Add(this.chklbEditIdSpace2);
             this.chklbEditIdSpace2.Location = new System.Drawing.Point(340, 40);
+            this.chklbEditIdSpace2.Name = "chklbEditIdSpace2";
             this.chklbEditIdSpace2.Size = new System.Drawing.Size(200, 500);
             this.chklbEditIdSpace2.FormattingEnabled = true;
             // btnEditIdRight2
             this.tabEditId.Controls.Add(this.btnEditIdRight2);
             this.btnEditIdRight2.Location = new System.Drawing.Point(550, 40);
+            this.btnEditIdRight2.Name = "btnEditIdRight2";
             this.btnEditIdRight2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdRight2.Text = "→";
             this.btnEditIdRight2.Click += new System.EventHandler(this.btnEditIdRight2_Click);
             // btnEditIdLeft2
             this.tabEditId.Controls.Add(this.btnEditIdLeft2);
             this.btnEditIdLeft2.Location = new System.Drawing.Point(550, 69);
+            this.btnEditIdLeft2.Name = "btnEditIdLeft2";
             this.btnEditIdLeft2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdLeft2.Text = "←";
             this.btnEditIdLeft2.Click += new System.EventHandler(this.btnEditIdLeft2_Click);
             // btnEditIdSelectAll2
             this.tabEditId.Controls.Add(this.btnEditIdSelectAll2);
             this.btnEditIdSelectAll2.Location = new System.Drawing.Point(550, 98);
+            this.btnEditIdSelectAll2.Name = "btnEditIdSelectAll2";
             this.btnEditIdSelectAll2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdSelectAll2.Text = "全選択";
             this.btnEditIdSelectAll2.Click += new System.EventHandler(this.btnEditIdSelectAll2_Click);
             // btnEditIdReleaseAll2
             this.tabEditId.Controls.Add(this.btnEditIdReleaseAll2);
             this.btnEditIdReleaseAll2.Location = new System.Drawing.Point(550, 127);
+            this.btnEditIdReleaseAll2.Name = "btnEditIdReleaseAll2";
             this.btnEditIdReleaseAll2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdReleaseAll2.Text = "全解除";
             this.btnEditIdReleaseAll2.Click += new System.EventHandler(this.btnEditIdReleaseAll2_Click);
             // btnEditIdDelete2
             this.tabEditId.Controls.Add(this.btnEditIdDelete2);
             this.btnEditIdDelete2.Location = new System.Drawing.Point(550, 156);
+            this.btnEditIdDelete2.Name = "btnEditIdDelete2";
             this.btnEditIdDelete2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdDelete2.Text = "削除";
             this.btnEditIdDelete2.Click += new System.EventHandler(this.btnEditIdDelete2_Click);
             // btnEditIdUnique2
             this.tabEditId.Controls.Add(this.btnEditIdUnique2);
             this.btnEditIdUnique2.Location = new System.Drawing.Point(550, 185);
+            this.btnEditIdUnique2.Name = "btnEditIdUnique2";
             this.btnEditIdUnique2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdUnique2.Text = "重複削除";
             this.btnEditIdUnique2.Click += new System.EventHandler(this.btnEditIdUnique2_Click);
             // btnEditIdBlackList2
             this.tabEditId.Controls.Add(this.btnEditIdBlackList2);
             this.btnEditIdBlackList2.Location = new System.Drawing.Point(550, 214);
+            this.btnEditIdBlackList2.Name = "btnEditIdBlackList2";
             this.btnEditIdBlackList2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdBlackList2.Text = "ブラックリスト";
             this.btnEditIdBlackList2.Click += new System.EventHandler(this.btnEditIdBlackList_Click);
             // btnEditIdImport2
             this.tabEditId.Controls.Add(this.btnEditIdImport2);
             this.btnEditIdImport2.Location = new System.Drawing.Point(550, 243);
+            this.btnEditIdImport2.Name = "btnEditIdImport2";
             this.btnEditIdImport2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdImport2.Text = "Import";
             this.btnEditIdImport2.Click += new System.EventHandler(this.btnEditIdImport2_Click);
             // btnEditIdExport2
             this.tabEditId.Controls.Add(this.btnEditIdExport2);
             this.btnEditIdExport2.Location = new System.Drawing.Point(550, 272);
+            this.btnEditIdExport2.Name = "btnEditIdExport2";
             this.btnEditIdExport2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdExport2.Text = "Export";
             this.btnEditIdExport2.Click += new System.EventHandler(this.btn2EditIdExport_Click);
             // label54
+            this.label54.AutoSize = true;
             this.label54.Location = new System.Drawing.Point(20, 20);
+            this.label54.Name = "label54";
             this.label54.Text = "ブラックリストに登録するID";
             // txtBlackListId
             this.txtBlackListId.Location = new System.Drawing.Point(20, 40);
+            this.txtBlackListId.Name = "txtBlackListId";
             this.txtBlackListId.Size = new System.Drawing.Size(150, 19);
             // btnBlackListRegist
             this.btnBlackListRegist.Location = new System.Drawing.Point(176, 38);
+            this.btnBlackListRegist.Name = "btnBlackListRegist";
             this.btnBlackListRegist.Size = new System.Drawing.Size(74, 23);
             this.btnBlackListRegist.Text = "登録";
             this.btnBlackListRegist.Click += new System.EventHandler(this.btnBlackListRegist_Click);
             // lbBlackListId
             this.lbBlackListId.Location = new System.Drawing.Point(20, 70);
+            this.lbBlackListId.Name = "lbBlackListId";
             this.lbBlackListId.Size = new System.Drawing.Size(230, 388);
             this.lbBlackListId.FormattingEnabled = true;
             this.lbBlackListId.ItemHeight = 12;
@@ -1149,180 +1231,229 @@ namespace AmebaBest
             this.btnBlackListExport.Click += new System.EventHandler(this.btnBlackListExport_Click);
             // btnBlackListDelete
             this.btnBlackListDelete.Location = new System.Drawing.Point(180, 463);
+            this.btnBlackListDelete.Name = "btnBlackListDelete";
             this.btnBlackListDelete.Size = new System.Drawing.Size(74, 23);
             this.btnBlackListDelete.Text = "削除";
             this.btnBlackListDelete.Click += new System.EventHandler(this.btnBlackListDelete_Click);
             // rtbNowTweet
             this.tabNow.Controls.Add(this.rtbNowTweet);
             this.rtbNowTweet.Location = new System.Drawing.Point(20, 20);
+            this.rtbNowTweet.Name = "rtbNowTweet";
             this.rtbNowTweet.Size = new System.Drawing.Size(500, 100);
             this.rtbNowTweet.TextChanged += new System.EventHandler(this.rtbNowTweet_TextChanged);
             // lblNowCountLength
             this.tabNow.Controls.Add(this.lblNowCountLength);
+            this.lblNowCountLength.AutoSize = true;
             this.lblNowCountLength.Location = new System.Drawing.Point(526, 104);
+            this.lblNowCountLength.Name = "lblNowCountLength";
             this.lblNowCountLength.Text = "0";
             // cbNowNow
             this.tabNow.Controls.Add(this.cbNowNow);
+            this.cbNowNow.AutoSize = true;
             this.cbNowNow.Location = new System.Drawing.Point(20, 130);
+            this.cbNowNow.Name = "cbNowNow";
             this.cbNowNow.Text = "なう";
             this.cbNowNow.Checked = true;
             // cbNowMixi
             this.tabNow.Controls.Add(this.cbNowMixi);
+            this.cbNowMixi.AutoSize = true;
             this.cbNowMixi.Location = new System.Drawing.Point(100, 130);
+            this.cbNowMixi.Name = "cbNowMixi";
             this.cbNowMixi.Text = "mixi";
             // cbNowTwitter
             this.tabNow.Controls.Add(this.cbNowTwitter);
+            this.cbNowTwitter.AutoSize = true;
             this.cbNowTwitter.Location = new System.Drawing.Point(180, 130);
+            this.cbNowTwitter.Name = "cbNowTwitter";
             this.cbNowTwitter.Text = "Twitter";
             // btnNowTweet
             this.tabNow.Controls.Add(this.btnNowTweet);
             this.btnNowTweet.Location = new System.Drawing.Point(420, 126);
+            this.btnNowTweet.Name = "btnNowTweet";
             this.btnNowTweet.Size = new System.Drawing.Size(100, 23);
             this.btnNowTweet.Text = "投稿";
             this.btnNowTweet.Click += new System.EventHandler(this.btnNowTweet_Click);
             // btnNowSocialSetting
             this.tabNow.Controls.Add(this.btnNowSocialSetting);
             this.btnNowSocialSetting.Location = new System.Drawing.Point(420, 155);
+            this.btnNowSocialSetting.Name = "btnNowSocialSetting";
             this.btnNowSocialSetting.Size = new System.Drawing.Size(100, 23);
             this.btnNowSocialSetting.Text = "ソーシャル設定";
             this.btnNowSocialSetting.Click += new System.EventHandler(this.btnNowSocialSetting_Click);
             // btnArticleDo
             this.tabArticle.Controls.Add(this.btnArticleDo);
             this.btnArticleDo.Location = new System.Drawing.Point(20, 10);
+            this.btnArticleDo.Name = "btnArticleDo";
             this.btnArticleDo.Size = new System.Drawing.Size(100, 23);
             this.btnArticleDo.Text = "記事作成";
             this.btnArticleDo.Click += new System.EventHandler(this.btnArticleDo_Click);
             // btnArticleSend
             this.tabArticle.Controls.Add(this.btnArticleSend);
             this.btnArticleSend.Location = new System.Drawing.Point(126, 10);
+            this.btnArticleSend.Name = "btnArticleSend";
             this.btnArticleSend.Size = new System.Drawing.Size(100, 23);
             this.btnArticleSend.Text = "投稿";
             this.btnArticleSend.Click += new System.EventHandler(this.btnArticleSend_Click);
             // cbArticleNow
             this.tabArticle.Controls.Add(this.cbArticleNow);
+            this.cbArticleNow.AutoSize = true;
             this.cbArticleNow.Location = new System.Drawing.Point(240, 14);
+            this.cbArticleNow.Name = "cbArticleNow";
             this.cbArticleNow.Text = "なう";
             // cbArticleMixi
             this.tabArticle.Controls.Add(this.cbArticleMixi);
+            this.cbArticleMixi.AutoSize = true;
             this.cbArticleMixi.Location = new System.Drawing.Point(300, 14);
+            this.cbArticleMixi.Name = "cbArticleMixi";
             this.cbArticleMixi.Text = "mixi";
             // cbArticleTwitter
             this.tabArticle.Controls.Add(this.cbArticleTwitter);
+            this.cbArticleTwitter.AutoSize = true;
             this.cbArticleTwitter.Location = new System.Drawing.Point(360, 14);
+            this.cbArticleTwitter.Name = "cbArticleTwitter";
             this.cbArticleTwitter.Text = "Twitter";
             // btnArticleSocialSetting
             this.tabArticle.Controls.Add(this.btnArticleSocialSetting);
             this.btnArticleSocialSetting.Location = new System.Drawing.Point(440, 10);
+            this.btnArticleSocialSetting.Name = "btnArticleSocialSetting";
             this.btnArticleSocialSetting.Size = new System.Drawing.Size(100, 23);
             this.btnArticleSocialSetting.Text = "ソーシャル設定";
             this.btnArticleSocialSetting.Click += new System.EventHandler(this.btnArticleSocialSetting_Click);
             // wbArticle
             this.tabArticle.Controls.Add(this.wbArticle);
             this.wbArticle.Location = new System.Drawing.Point(20, 40);
+            this.wbArticle.Name = "wbArticle";
             this.wbArticle.Size = new System.Drawing.Size(850, 760);
             this.wbArticle.ScriptErrorsSuppressed = true;
             // btnEditArticleGet
             this.tabEditArticle.Controls.Add(this.btnEditArticleGet);
             this.btnEditArticleGet.Location = new System.Drawing.Point(20, 10);
+            this.btnEditArticleGet.Name = "btnEditArticleGet";
             this.btnEditArticleGet.Size = new System.Drawing.Size(100, 23);
             this.btnEditArticleGet.Text = "記事一覧取得";
             this.btnEditArticleGet.Click += new System.EventHandler(this.btnEditArticleGet_Click);
             // lbEditArticleSummary
             this.tabEditArticle.Controls.Add(this.lbEditArticleSummary);
             this.lbEditArticleSummary.Location = new System.Drawing.Point(20, 40);
+            this.lbEditArticleSummary.Name = "lbEditArticleSummary";
             this.lbEditArticleSummary.Size = new System.Drawing.Size(600, 500);
             this.lbEditArticleSummary.FormattingEnabled = true;
             this.lbEditArticleSummary.ItemHeight = 12;
             // rbEditArticleNow
             this.tabEditArticle.Controls.Add(this.rbEditArticleNow);
+            this.rbEditArticleNow.AutoSize = true;
             this.rbEditArticleNow.Location = new System.Drawing.Point(640, 40);
+            this.rbEditArticleNow.Name = "rbEditArticleNow";
             this.rbEditArticleNow.Text = "現在日時";
             this.rbEditArticleNow.Checked = true;
             // rbEditArticleDate
             this.tabEditArticle.Controls.Add(this.rbEditArticleDate);
+            this.rbEditArticleDate.AutoSize = true;
             this.rbEditArticleDate.Location = new System.Drawing.Point(640, 64);
+            this.rbEditArticleDate.Name = "rbEditArticleDate";
             this.rbEditArticleDate.Text = "指定日時";
             // dtpEditArticle
             this.tabEditArticle.Controls.Add(this.dtpEditArticle);
             this.dtpEditArticle.Location = new System.Drawing.Point(640, 88);
+            this.dtpEditArticle.Name = "dtpEditArticle";
             this.dtpEditArticle.Size = new System.Drawing.Size(200, 19);
             this.dtpEditArticle.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpEditArticle.CustomFormat = "yyyy/MM/dd HH:mm:ss";
             // cbEditArticleNow
             this.tabEditArticle.Controls.Add(this.cbEditArticleNow);
+            this.cbEditArticleNow.AutoSize = true;
             this.cbEditArticleNow.Location = new System.Drawing.Point(640, 120);
+            this.cbEditArticleNow.Name = "cbEditArticleNow";
             this.cbEditArticleNow.Text = "なうで紹介";
             // cbEditArticleMixi
             this.tabEditArticle.Controls.Add(this.cbEditArticleMixi);
+            this.cbEditArticleMixi.AutoSize = true;
             this.cbEditArticleMixi.Location = new System.Drawing.Point(640, 144);
+            this.cbEditArticleMixi.Name = "cbEditArticleMixi";
             this.cbEditArticleMixi.Text = "mixiで紹介";
             // cbEditArticleTwitter
             this.tabEditArticle.Controls.Add(this.cbEditArticleTwitter);
+            this.cbEditArticleTwitter.AutoSize = true;
             this.cbEditArticleTwitter.Location = new System.Drawing.Point(640, 168);
+            this.cbEditArticleTwitter.Name = "cbEditArticleTwitter";
             this.cbEditArticleTwitter.Text = "Twitterで紹介";
             // btnEditArticleChange
             this.tabEditArticle.Controls.Add(this.btnEditArticleChange);
             this.btnEditArticleChange.Location = new System.Drawing.Point(640, 200);
+            this.btnEditArticleChange.Name = "btnEditArticleChange";
             this.btnEditArticleChange.Size = new System.Drawing.Size(100, 23);
             this.btnEditArticleChange.Text = "変更";
             this.btnEditArticleChange.Click += new System.EventHandler(this.btnEditArticleChange_Click);
             // btnEditArticleSocialSetting
             this.tabEditArticle.Controls.Add(this.btnEditArticleSocialSetting);
             this.btnEditArticleSocialSetting.Location = new System.Drawing.Point(640, 229);
+            this.btnEditArticleSocialSetting.Name = "btnEditArticleSocialSetting";
             this.btnEditArticleSocialSetting.Size = new System.Drawing.Size(100, 23);
             this.btnEditArticleSocialSetting.Text = "ソーシャル設定";
             this.btnEditArticleSocialSetting.Click += new System.EventHandler(this.btnEditArticleSocialSetting_Click);
             // btnSaveArticleGet
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleGet);
             this.btnSaveArticleGet.Location = new System.Drawing.Point(20, 10);
+            this.btnSaveArticleGet.Name = "btnSaveArticleGet";
             this.btnSaveArticleGet.Size = new System.Drawing.Size(100, 23);
             this.btnSaveArticleGet.Text = "記事一覧取得";
             this.btnSaveArticleGet.Click += new System.EventHandler(this.btnSaveArticleGet_Click);
             // chklbSaveArticleSummary
             this.tabSaveArticle.Controls.Add(this.chklbSaveArticleSummary);
             this.chklbSaveArticleSummary.Location = new System.Drawing.Point(20, 40);
+            this.chklbSaveArticleSummary.Name = "chklbSaveArticleSummary";
             this.chklbSaveArticleSummary.Size = new System.Drawing.Size(600, 500);
             this.chklbSaveArticleSummary.FormattingEnabled = true;
             // btnSaveArticleAllSelect
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleAllSelect);
             this.btnSaveArticleAllSelect.Location = new System.Drawing.Point(640, 40);
+            this.btnSaveArticleAllSelect.Name = "btnSaveArticleAllSelect";
             this.btnSaveArticleAllSelect.Size = new System.Drawing.Size(100, 23);
             this.btnSaveArticleAllSelect.Text = "全選択";
             this.btnSaveArticleAllSelect.Click += new System.EventHandler(this.btnSaveArticleAllSelect_Click);
             // btnSaveArticleAllRelease
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleAllRelease);
             this.btnSaveArticleAllRelease.Location = new System.Drawing.Point(640, 69);
+            this.btnSaveArticleAllRelease.Name = "btnSaveArticleAllRelease";
             this.btnSaveArticleAllRelease.Size = new System.Drawing.Size(100, 23);
             this.btnSaveArticleAllRelease.Text = "全解除";
             this.btnSaveArticleAllRelease.Click += new System.EventHandler(this.btnSaveArticleAllRelease_Click);
             // txtSaveArticleDirectory
             this.tabSaveArticle.Controls.Add(this.txtSaveArticleDirectory);
             this.txtSaveArticleDirectory.Location = new System.Drawing.Point(640, 110);
+            this.txtSaveArticleDirectory.Name = "txtSaveArticleDirectory";
             this.txtSaveArticleDirectory.Size = new System.Drawing.Size(200, 19);
             // btnSaveArticleBrowse
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleBrowse);
             this.btnSaveArticleBrowse.Location = new System.Drawing.Point(846, 108);
+            this.btnSaveArticleBrowse.Name = "btnSaveArticleBrowse";
             this.btnSaveArticleBrowse.Size = new System.Drawing.Size(40, 23);
             this.btnSaveArticleBrowse.Text = "参照";
             this.btnSaveArticleBrowse.Click += new System.EventHandler(this.btnSaveArticleBrowse_Click);
             // btnSaveArticleSave
             this.tabSaveArticle.Controls.Add(this.btnSaveArticleSave);
             this.btnSaveArticleSave.Location = new System.Drawing.Point(640, 140);
+            this.btnSaveArticleSave.Name = "btnSaveArticleSave";
             this.btnSaveArticleSave.Size = new System.Drawing.Size(100, 23);
             this.btnSaveArticleSave.Text = "保存";
             this.btnSaveArticleSave.Click += new System.EventHandler(this.btnSaveArticleSave_Click);
             // lblAutoModeId
             this.tabAutoMode.Controls.Add(this.lblAutoModeId);
+            this.lblAutoModeId.AutoSize = true;
             this.lblAutoModeId.Location = new System.Drawing.Point(20, 10);
+            this.lblAutoModeId.Name = "lblAutoModeId";
             this.lblAutoModeId.Text = "アカウント";
             // chklbAutoModeId
             this.tabAutoMode.Controls.Add(this.chklbAutoModeId);
             this.chklbAutoModeId.Location = new System.Drawing.Point(20, 28);
+            this.chklbAutoModeId.Name = "chklbAutoModeId";
             this.chklbAutoModeId.Size = new System.Drawing.Size(200, 200);
             this.chklbAutoModeId.FormattingEnabled = true;
             // lblAutoModeExtraction
             this.tabAutoMode.Controls.Add(this.lblAutoModeExtraction);
+            this.lblAutoModeExtraction.AutoSize = true;
             this.lblAutoModeExtraction.Location = new System.Drawing.Point(240, 10);
+            this.lblAutoModeExtraction.Name = "lblAutoModeExtraction";
             this.lblAutoModeExtraction.Text = "抽出設定";
             // lbAutoModeUpdateExtraction
             this.tabAutoMode.Controls.Add(this.lbAutoModeUpdateExtraction);
@@ -1334,93 +1465,123 @@ namespace AmebaBest
             // btnAutoModeExtractionSetting
             this.tabAutoMode.Controls.Add(this.btnAutoModeExtractionSetting);
             this.btnAutoModeExtractionSetting.Location = new System.Drawing.Point(550, 28);
+            this.btnAutoModeExtractionSetting.Name = "btnAutoModeExtractionSetting";
             this.btnAutoModeExtractionSetting.Size = new System.Drawing.Size(100, 23);
             this.btnAutoModeExtractionSetting.Text = "抽出設定追加";
             this.btnAutoModeExtractionSetting.Click += new System.EventHandler(this.btnAutoModeExtractionSetting_Click);
             // lblAutoModeWait
             this.tabAutoMode.Controls.Add(this.lblAutoModeWait);
+            this.lblAutoModeWait.AutoSize = true;
             this.lblAutoModeWait.Location = new System.Drawing.Point(20, 240);
+            this.lblAutoModeWait.Name = "lblAutoModeWait";
             this.lblAutoModeWait.Text = "待機日";
             // dtpAutoModeWait
             this.tabAutoMode.Controls.Add(this.dtpAutoModeWait);
             this.dtpAutoModeWait.Location = new System.Drawing.Point(80, 236);
+            this.dtpAutoModeWait.Name = "dtpAutoModeWait";
             this.dtpAutoModeWait.Size = new System.Drawing.Size(150, 19);
             this.dtpAutoModeWait.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpAutoModeWait.CustomFormat = "yyyy/MM/dd";
             // rtbAutoModeLog
             this.tabAutoMode.Controls.Add(this.rtbAutoModeLog);
             this.rtbAutoModeLog.Location = new System.Drawing.Point(20, 270);
+            this.rtbAutoModeLog.Name = "rtbAutoModeLog";
             this.rtbAutoModeLog.Size = new System.Drawing.Size(850, 520);
             this.rtbAutoModeLog.ReadOnly = true;
             // chkSettingsMyPage
             this.tabSettings.Controls.Add(this.chkSettingsMyPage);
+            this.chkSettingsMyPage.AutoSize = true;
             this.chkSettingsMyPage.Location = new System.Drawing.Point(20, 20);
+            this.chkSettingsMyPage.Name = "chkSettingsMyPage";
             this.chkSettingsMyPage.Text = "マイページを表示する";
             this.chkSettingsMyPage.CheckedChanged += new System.EventHandler(this.chkSettingsMyPage_CheckedChanged);
             // chkSettingsSkipNotUpdate
             this.tabSettings.Controls.Add(this.chkSettingsSkipNotUpdate);
+            this.chkSettingsSkipNotUpdate.AutoSize = true;
             this.chkSettingsSkipNotUpdate.Location = new System.Drawing.Point(20, 50);
+            this.chkSettingsSkipNotUpdate.Name = "chkSettingsSkipNotUpdate";
             this.chkSettingsSkipNotUpdate.Text = "更新されていない日数でスキップ";
             // nudSettingsSkipNotUpdate
             this.tabSettings.Controls.Add(this.nudSettingsSkipNotUpdate);
             this.nudSettingsSkipNotUpdate.Location = new System.Drawing.Point(300, 48);
+            this.nudSettingsSkipNotUpdate.Name = "nudSettingsSkipNotUpdate";
             this.nudSettingsSkipNotUpdate.Size = new System.Drawing.Size(60, 19);
             this.nudSettingsSkipNotUpdate.Maximum = new decimal(3650);
             this.nudSettingsSkipNotUpdate.Value = new decimal(30);
             // chkSettingsSkipLowPagerank
             this.tabSettings.Controls.Add(this.chkSettingsSkipLowPagerank);
+            this.chkSettingsSkipLowPagerank.AutoSize = true;
             this.chkSettingsSkipLowPagerank.Location = new System.Drawing.Point(20, 76);
+            this.chkSettingsSkipLowPagerank.Name = "chkSettingsSkipLowPagerank";
             this.chkSettingsSkipLowPagerank.Text = "ページランクが以下ならスキップ";
             // nudSettingsSkipLowPagerank
             this.tabSettings.Controls.Add(this.nudSettingsSkipLowPagerank);
             this.nudSettingsSkipLowPagerank.Location = new System.Drawing.Point(300, 74);
+            this.nudSettingsSkipLowPagerank.Name = "nudSettingsSkipLowPagerank";
             this.nudSettingsSkipLowPagerank.Size = new System.Drawing.Size(60, 19);
             this.nudSettingsSkipLowPagerank.Maximum = new decimal(10);
             // chkSettingsSkipNotViewFavorite
             this.tabSettings.Controls.Add(this.chkSettingsSkipNotViewFavorite);
+            this.chkSettingsSkipNotViewFavorite.AutoSize = true;
             this.chkSettingsSkipNotViewFavorite.Location = new System.Drawing.Point(20, 102);
+            this.chkSettingsSkipNotViewFavorite.Name = "chkSettingsSkipNotViewFavorite";
             this.chkSettingsSkipNotViewFavorite.Text = "お気に入り非表示ならスキップ";
             // chkSettingsSkipNotViewReader
             this.tabSettings.Controls.Add(this.chkSettingsSkipNotViewReader);
+            this.chkSettingsSkipNotViewReader.AutoSize = true;
             this.chkSettingsSkipNotViewReader.Location = new System.Drawing.Point(20, 128);
+            this.chkSettingsSkipNotViewReader.Name = "chkSettingsSkipNotViewReader";
             this.chkSettingsSkipNotViewReader.Text = "読者非表示ならスキップ";
             // lblSettingsSkipWait
             this.tabSettings.Controls.Add(this.lblSettingsSkipWait);
+            this.lblSettingsSkipWait.AutoSize = true;
             this.lblSettingsSkipWait.Location = new System.Drawing.Point(20, 156);
+            this.lblSettingsSkipWait.Name = "lblSettingsSkipWait";
             this.lblSettingsSkipWait.Text = "スキップ時の待機(秒)";
             // nudSettingsSkipMin
             this.tabSettings.Controls.Add(this.nudSettingsSkipMin);
             this.nudSettingsSkipMin.Location = new System.Drawing.Point(160, 154);
+            this.nudSettingsSkipMin.Name = "nudSettingsSkipMin";
             this.nudSettingsSkipMin.Size = new System.Drawing.Size(50, 19);
             this.nudSettingsSkipMin.Value = new decimal(1);
             // nudSettingsSkipMax
             this.tabSettings.Controls.Add(this.nudSettingsSkipMax);
             this.nudSettingsSkipMax.Location = new System.Drawing.Point(230, 154);
+            this.nudSettingsSkipMax.Name = "nudSettingsSkipMax";
             this.nudSettingsSkipMax.Size = new System.Drawing.Size(50, 19);
             this.nudSettingsSkipMax.Value = new decimal(2);
             // cbSettingslbIdReset
             this.tabSettings.Controls.Add(this.cbSettingslbIdReset);
+            this.cbSettingslbIdReset.AutoSize = true;
             this.cbSettingslbIdReset.Location = new System.Drawing.Point(20, 184);
+            this.cbSettingslbIdReset.Name = "cbSettingslbIdReset";
             this.cbSettingslbIdReset.Text = "抽出前にID一覧をクリアする";
             // lblCommentName
             this.tabSettings.Controls.Add(this.lblCommentName);
+            this.lblCommentName.AutoSize = true;
             this.lblCommentName.Location = new System.Drawing.Point(20, 214);
+            this.lblCommentName.Name = "lblCommentName";
             this.lblCommentName.Text = "コメント名";
             // txtCommentName
             this.tabSettings.Controls.Add(this.txtCommentName);
             this.txtCommentName.Location = new System.Drawing.Point(100, 211);
+            this.txtCommentName.Name = "txtCommentName";
             this.txtCommentName.Size = new System.Drawing.Size(200, 19);
             // lblCommentUrl
             this.tabSettings.Controls.Add(this.lblCommentUrl);
+            this.lblCommentUrl.AutoSize = true;
             this.lblCommentUrl.Location = new System.Drawing.Point(20, 238);
+            this.lblCommentUrl.Name = "lblCommentUrl";
             this.lblCommentUrl.Text = "コメントURL";
             // txtCommentUrl
             this.tabSettings.Controls.Add(this.txtCommentUrl);
             this.txtCommentUrl.Location = new System.Drawing.Point(100, 235);
+            this.txtCommentUrl.Name = "txtCommentUrl";
             this.txtCommentUrl.Size = new System.Drawing.Size(300, 19);
             // wbMain
             this.tabSettings.Controls.Add(this.wbMain);
             this.wbMain.Location = new System.Drawing.Point(20, 270);
+            this.wbMain.Name = "wbMain";
             this.wbMain.Size = new System.Drawing.Size(850, 520);
             this.wbMain.ScriptErrorsSuppressed = true;
             this.wbMain.Visible = false;

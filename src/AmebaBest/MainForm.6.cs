@@ -1,7 +1,8 @@
 /*
- * メイン画面の共有状態(画面本体、クッキー、カテゴリー、記事URL)、別スレッドから部品を読み書きする
- * 補助、ID一覧の件数表示、アカウント欄と自動モードの一覧、ID抽出の開始と方法選択、読者解除の表への
- * 移動と選択、最小・最大の組の調整。
+ * Shared state of the main window (the window itself, cookies, categories, article URLs), helpers
+ * that read and write controls from other threads, the ID list's count, the account and auto-mode
+ * lists, starting an extraction and choosing its method, moving and selecting rows in the reader
+ * removal grid, and keeping each min/max pair in order.
  */
 using System;
 using System.Net;
@@ -151,11 +152,6 @@ namespace AmebaBest
                 case "ついたペタ":
                     gpExtractionPeta.Visible = true;
                     lblExtractionName.Text = "条件";
-                    break;
-                case "いいね！してくれた人":
-                    nudExtractionLike.Visible = true;
-                    lblExtractionLike.Visible = true;
-                    lblExtractionName.Text = "いいね回数";
                     break;
                 case "グルっぽ":
                     txtExtractionGroupId.Visible = true;

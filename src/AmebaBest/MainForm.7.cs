@@ -1,7 +1,9 @@
 /*
- * ペタ・グルっぽペタ・いいね・フォローのタブ(読者登録・アメンバーも同じ繰り返しを使う)。ID一覧の
- * 各IDに順に処理を行い、ブラックリストのIDは数えて飛ばし、スキップ設定に当たるIDも飛ばす。結果の
- * Status を数え、一件ごとに最小～最大秒の待機、指定人数ごとに休憩を入れる。
+ * The footprint, group footprint, like and follow tabs (reader registration and amember use the
+ * same loop). Each ID in the list is acted on in turn: blacklisted IDs are counted and passed over,
+ * IDs the skip settings match are passed over, an ID whose action throws counts as an error, and
+ * the resulting Status values are counted. Each ID waits between the min and max seconds, with a
+ * rest after every given number of people.
  */
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 /*
- * 読者登録とアメンバー申請のタブ。ID一覧の各IDに申請し、画像の数字が求められたら画像を表示して、
- * 利用者が数字を入力して Enter を押すまで待ち、その数字を送る。画像をクリックすると新しい画像になる。
+ * The reader registration and amember application tabs. Each ID in the list is applied to; when an
+ * image number is asked for, the image is shown and the run waits until the user types the number
+ * and presses Enter, then sends it. Clicking the image fetches a new one.
  */
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 /*
- * ./ameba.db への SQL 実行。select は全行を文字列の配列で返し、execute は失敗時に false を返す。
- * 新しい SQL は値を @p0, @p1 ... として args で渡し、パラメータとして結び付ける。
+ * Runs SQL on ./ameba.db. select returns every row as an array of strings; execute returns false
+ * on failure. New SQL passes its values in args as @p0, @p1 ... and binds them as parameters.
  */
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 /*
- * 同梱リソースの読み出し。amebadb は空のデータベース(Properties/amebadb.sqlite を埋め込んだもの)。
+ * Reads the bundled resources. amebadb is the empty database (Properties/amebadb.sqlite, embedded).
  */
 using System.IO;
 
