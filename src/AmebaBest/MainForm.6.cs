@@ -131,8 +131,6 @@ namespace AmebaBest
             cbExtractionCategory.Visible = false;
             txtExtractionOtherId.Visible = false;
             gpExtractionPeta.Visible = false;
-            nudExtractionLike.Visible = false;
-            lblExtractionLike.Visible = false;
             txtExtractionGroupId.Visible = false;
             btnExtractionGroupSearch.Visible = false;
             gpExtractionKeyWord.Visible = false;
