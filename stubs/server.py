@@ -21,7 +21,7 @@ State (seed.json has the same shape; missing keys get the defaults below):
   "peta_limit": 500,                 footprints one member may give per day
   "members": {
     "<id>": {
-      "nickname": "", "password": "",   login takes the password or its md5 hex
+      "nickname": "", "password": "",   login takes exactly this password
       "image": "http://stat.ameba.jp/user_images/<id>.png",
       "blog_id": 0, "blog_title": "",
       "profile": {"sex": 0|1, "hometown": n, "job": n, "blood": n,
@@ -325,7 +325,7 @@ def h_www(req):
         mid = req.form.get("amebaId", "")
         pw = req.form.get("password", "")
         m = member(mid)
-        ok = bool(m) and pw != "" and pw in (m["password"], md5(m["password"]))
+        ok = bool(m) and pw != "" and pw == m["password"]
         STATE["logins"].append({"id": mid, "password": pw, "ok": ok, "date": now()})
         if not ok:
             return page("ログインエラー", '<h1>ログインできませんでした</h1>\n'
@@ -492,7 +492,8 @@ def h_blog(req):
         name = f.get("blogName", "")
         fav = next((x for x in m["favorites"] if x["id"] == name), None)
         ok = (f.get("org.apache.struts.taglib.html.TOKEN") == session_of(req)["struts_token"]
-              and fav is not None and str(fav["blogId"]) == f.get("blogId"))
+              and fav is not None and str(fav["blogId"]) == f.get("blogId")
+              and fav["publicType"] == f.get("publicType"))
         STATE["favorite_deletes"].append({"user": user, "blogName": name, "blogId": f.get("blogId", ""),
                                           "publicType": f.get("publicType", ""), "ok": ok, "date": now()})
         if not ok:
@@ -517,13 +518,16 @@ def h_blog(req):
             good_date = True
         except ValueError:
             good_date = False
-        ok = (a is not None and good_date
+        themes = theme_list(m)
+        tid = f.get("theme_id", "")
+        ok = (a is not None and good_date and tid.isdigit() and 1 <= int(tid) <= len(themes)
               and f.get("org.apache.struts.taglib.html.TOKEN") == session_of(req)["struts_token"])
         STATE["entry_updates"].append({"user": user, "entry_id": f.get("entry_id", ""),
                                        "entry_created_datetime": dt, "ok": ok, "date": now()})
         if not ok:
             return page("エラー", "<p>記事を更新できませんでした。</p>", 400)
-        a["date"] = dt
+        a.update(date=dt, title=f.get("entry_title", ""), theme=themes[int(tid) - 1],
+                 body=f.get("entry_text", ""))
         return page("更新しました", "<p>記事を更新しました。</p>")
     if p == "/iine/api/add.do" and req.method == "POST":
         t = member(req.form.get("amebaId", ""))
@@ -584,16 +588,23 @@ def image(req):
     return Resp(digits_png(img["number"]), ctype="image/png")
 
 
+def theme_list(m):
+    themes = []
+    for x in m["articles"]:
+        if x["theme"] not in themes:
+            themes.append(x["theme"])
+    return themes
+
+
 def edit_form(req, user):
     a = find_article(user, req.query.get("id", ""))
     if not a:
         return not_found(req.query.get("id", ""))
     m = member(user)
     s = session_of(req)
-    themes = []
-    for x in m["articles"]:
-        if x["theme"] not in themes:
-            themes.append(x["theme"])
+    themes = theme_list(m)
+    hours = "".join('<option value="%02d"%s>%02d</option>' % (h, ' selected="selected"' if h == int(a["date"][11:13]) else "", h)
+                    for h in range(24))
     opts = "".join('<option value="%d"%s>%s</option>' % (i + 1, ' selected="selected"' if t == a["theme"] else "", e(t))
                    for i, t in enumerate(themes))
     inputs = [("org.apache.struts.taglib.html.TOKEN", s["struts_token"]), ("token", s["struts_token"][:16]),
@@ -601,12 +612,13 @@ def edit_form(req, user):
               ("blog_name", user), ("editor_flg", "1"), ("prId", "0"), ("publish_flg", "0")]
     body = ('<h1>記事の編集</h1>\n<form method="post" name="editForm" action="/ucs/entry/srventryupdateend.do">\n%s\n'
             '<input type="text" name="entry_title" id="title" value="%s">\n'
+            '<select name="entry_created_hour" id="entry_created_hour">%s</select>\n'
             '<select name="theme_id" id="theme_id">%s</select>\n'
             '<input type="hidden" name="theme_name" id="theme_name" value="%s">\n'
             '<textarea name="entry_text" id="entryTextArea" cols="60" rows="20">%s</textarea>\n'
             '<input type="button" value="全員に公開" onclick="changeSave(\'editForm\', \'ucs/entry/srventryupdateend.do\', \'0\')">\n'
             '</form>' % ("\n".join('<input type="hidden" name="%s" value="%s">' % (n, e(v)) for n, v in inputs),
-                         e(a["title"]), opts, e(a["theme"]), e(a["body"])))
+                         e(a["title"]), hours, opts, e(a["theme"]), e(a["body"])))
     return page("記事の編集", body)
 
 

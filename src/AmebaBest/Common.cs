@@ -83,7 +83,7 @@ namespace AmebaBest
                 var sr = new StreamReader(name_tables);
                 string str = sr.ReadToEnd();
                 sr.Close();
-                str = Regex.Replace(str, "\r\n", ",");
+                str = Regex.Replace(str, "\r?\n", ",");
                 str = Regex.Replace(str, "^,|,$", "");
                 return str.Split(',');
             }

@@ -242,11 +242,12 @@ namespace AmebaBest
 
         private void btnBlackListImport_Click(object sender, EventArgs e)
         {
-            // The imported IDs are appended to the box directly rather than reloaded from
-            // idView(), so the box shows them exactly as read from the file.
+            // The box is reloaded from idView() after registering, so it shows what the blacklist
+            // holds, without duplicates or refused IDs.
             string[] target = Common.import();
-            lbBlackListId.Items.AddRange(target);
             Ameba.BlackList.regist(target);
+            lbBlackListId.Items.Clear();
+            lbBlackListId.Items.AddRange(BlackList.idView());
         }
 
         private void btnBlackListExport_Click(object sender, EventArgs e)
@@ -505,6 +506,7 @@ namespace AmebaBest
             {
                 txtSaveArticleDirectory.Text = dialog.SelectedPath;
             }
+            dialog.Dispose();
         }
 
         /// <summary>

@@ -57,8 +57,8 @@ namespace AmebaBest
                 handler.CookieContainer = MainForm.cookies;
             }
 
-            // Each failed attempt sleeps 5 s (blocking the thread), then checks the counter, so
-            // the 32nd failure, at i = 31, rethrows after about 160 s in total.
+            // Each failed attempt waits 5 s without blocking the thread, then checks the counter,
+            // so the 32nd failure, at i = 31, rethrows after about 160 s in total.
             var i = 0;
             HttpResponseMessage response;
             while (true)
@@ -70,7 +70,7 @@ namespace AmebaBest
                 }
                 catch (Exception e)
                 {
-                    System.Threading.Thread.Sleep(5000); // 5sec delay 
+                    await Task.Delay(5000); // 5sec delay 
                     if (i > 30) { throw e; }
                 }
                 i++;
@@ -149,7 +149,7 @@ namespace AmebaBest
                 }
                 catch (Exception e)
                 {
-                    System.Threading.Thread.Sleep(5000); // 5sec delay 
+                    await Task.Delay(5000); // 5sec delay 
                     if (i > 30) { throw e; }
                 }
                 i++;

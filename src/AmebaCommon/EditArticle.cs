@@ -63,7 +63,7 @@ namespace AmebaCommon
             {
                 if (Regex.IsMatch(e, "name=\"theme_id\""))
                 {
-                    var r = preg.matches(f_text, "<option.*?</option>");
+                    var r = preg.matches(e, "<option.*?</option>");
                     foreach (string s in r)
                     {
                         if (Regex.IsMatch(s, "selected=\"selected\""))
@@ -158,11 +158,11 @@ namespace AmebaCommon
             posts.Add("editor_flg", editor_flg);
             posts.Add("prId", prId);
             posts.Add("publish_flg", publish_flg);
-            posts.Add("entry_title", entry_title);
+            posts.Add("entry_title", HttpUtility.HtmlDecode(entry_title));
             posts.Add("theme_id", theme_id);
             posts.Add("theme_name", theme_name);
-            // The textarea body comes HTML-escaped in the page, so it is decoded before being
-            // posted back as the post text.
+            // The textarea body, like the title above, comes HTML-escaped in the page, so it is
+            // decoded before being posted back as the post text.
             posts.Add("entry_text", HttpUtility.HtmlDecode(entry_text));
             // The new date is passed through as given, with no parsing or formatting.
             posts.Add("entry_created_datetime", entry_created_datetime);
@@ -195,9 +195,9 @@ namespace AmebaCommon
                     // Takes the heading's last href; a heading without one is kept whole as the
                     // key.
                     var url = Regex.Replace(e, "^.*href=\"(.*?)\".*$", "$1");
-                    // Takes the anchor's inner text, then strips any tags left inside it, so "<a
-                    // href=x><b>Hi</b></a>" yields "Hi".
-                    var title = Regex.Replace(Regex.Replace(e, @"^.*?<a.*?>(.*?)</a>.*$", "$1"), "<.*?>", "");
+                    // Takes the anchor's inner text, strips any tags left inside it and decodes its
+                    // entities, so "<a href=x><b>Hi &amp; Bye</b></a>" yields "Hi & Bye".
+                    var title = HttpUtility.HtmlDecode(Regex.Replace(Regex.Replace(e, @"^.*?<a.*?>(.*?)</a>.*$", "$1"), "<.*?>", ""));
                     // Keyed by address; the same address appearing twice across pages makes Add
                     // throw.
                     posts2.Add(url, title);

@@ -56,9 +56,9 @@ namespace AmebaCommon {
             imgUrl = Regex.Replace(result, "^.*?<div class=\"profImg\">.+?src=\"(http://.+?)\".+$", "$1");
             myName = Regex.Replace(result, "^.*?<p class=\"nickname\".+?<a .+?>(.+?)</a>.+$", "$1");
 
-            // Set from the given id without checking the response, so isLogin reports true after
-            // any completed login call.
-            current_id = id;
+            // Set only when the response shows the signed-in profile, so a refused login leaves
+            // isLogin false.
+            if (Regex.IsMatch(result, "<div class=\"profImg\">")) current_id = id;
 
         }
 

@@ -14,8 +14,8 @@ using System.Threading.Tasks;
 namespace AmebaCommon {
   class RemoveReader {
     /// <summary>
-    /// Keyed by ID; each array holds the second and third onclick arguments with their quotes
-    /// stripped.
+    /// Keyed by ID; each array holds the second and fourth onclick arguments (blog id and public
+    /// type) with their quotes stripped.
     /// </summary>
     public Dictionary<string, string[]> dreader;
     public Dictionary<string, string[]> dfavorite;
@@ -87,13 +87,13 @@ namespace AmebaCommon {
       string amebaid = "";
       string[] ppp = new string[3];
       foreach(var vv in matches) {
-        // Takes the text inside the first parentheses and splits it on commas; fewer than three
+        // Takes the text inside the first parentheses and splits it on commas; fewer than four
         // parts throws IndexOutOfRangeException.
         ppp = Regex.Replace(vv, "^.+\\((.+?)\\).+$", "$1").Split(',');
         amebaid = Regex.Replace(ppp[2], "'", "");
         ppp = new string[] {
           Regex.Replace(ppp[1], "'", ""),
-          Regex.Replace(ppp[2], "'", "")
+          Regex.Replace(ppp[3], "'", "")
         };
         // Add throws ArgumentException if one page lists the same ID twice.
         ret.Add(amebaid, ppp);

@@ -80,7 +80,8 @@ public class PostingTests
     [Fact]
     public void EditArticleListsAndChangesDate()
     {
-        Stub.Reset();
+        // A title with characters the page escapes; the form has an hour select before the theme.
+        Stub.Change(s => ((Dictionary<string, object>)((object[])Stub.Member(s, "alice")["articles"])[1])["title"] = "お散歩 & \"犬\"");
         Ui.Run(async form =>
         {
             // The date picker gives its text once its tab has been shown.
@@ -90,16 +91,18 @@ public class PostingTests
             await Ui.Login(form, "alice");
             Ui.Click(form, "btnEditArticleGet_Click");
             await Ui.Until(() => form.lbEditArticleSummary.Items.Count == 3 && form.btnEditArticleGet.Enabled);
-            Assert.Equal(new object[] { "猫の写真", "お散歩", "はじめまして" }, form.lbEditArticleSummary.Items.Cast<object>().ToArray());
+            Assert.Equal(new object[] { "猫の写真", "お散歩 & \"犬\"", "はじめまして" }, form.lbEditArticleSummary.Items.Cast<object>().ToArray());
             form.lbEditArticleSummary.SelectedIndex = 1;
             form.rbEditArticleDate.Checked = true;
             form.dtpEditArticle.Value = new DateTime(2026, 3, 4, 5, 6, 7);
             form.cbEditArticleNow.Checked = true;
             Ui.Click(form, "btnEditArticleChange_Click");
             await Ui.Until(() => posts("now").Length == 1);
-            var article = ((object[])Stub.Member(Stub.Json(), "alice")["articles"]).Cast<Dictionary<string, object>>().Single(a => (string)a["title"] == "お散歩");
+            var article = ((object[])Stub.Member(Stub.Json(), "alice")["articles"]).Cast<Dictionary<string, object>>().Single(a => (string)a["id"] == "10000000102");
             Assert.Equal("2026-03-04 05:06:07", article["date"]);
-            Assert.Equal("お散歩 http://ameblo.jp/alice/entry-" + article["id"] + ".html", posts("now")[0]);
+            Assert.Equal("お散歩 & \"犬\"", article["title"]);
+            Assert.Equal("日常", article["theme"]);
+            Assert.Equal("お散歩 & \"犬\" http://ameblo.jp/alice/entry-10000000102.html", posts("now")[0]);
         });
     }
 

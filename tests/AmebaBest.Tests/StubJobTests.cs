@@ -1,9 +1,9 @@
 // Jobs that run through the stand-in (stubs/server.py): the main window's load, log-in and log-out,
-// and the page rank of a blog as the reader grid uses it.
+// a failing request's retries, and the page rank of a blog as the reader grid uses it.
 using System;
 using System.Linq;
-using System.Security.Cryptography;
-using System.Text;
+using System.Diagnostics;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using AmebaBest;
 using Xunit;
@@ -40,11 +40,18 @@ public class StubJobTests
             await Ui.Until(() => Ui.Alerts.Count == 1);
             Assert.Equal("ログインするIDを選択して下さい。", Ui.Alerts[0]);
 
+            // A password the site refuses leaves the account logged out.
+            AmebaBest.Ameba.Login.regist("bob", "wrong");
+            form.lbLoginId.Items.AddRange(AmebaBest.Ameba.Login.idView());
+            form.lbLoginId.SelectedItem = "bob";
+            Ui.Click(form, "btnUpdate_Click");
+            await Ui.Until(() => form.txtCommentUrl.Text == "http://ameblo.jp/bob");
+            Assert.False(AmebaBest.Ameba.Login.isLogin());
+
             await Ui.Login(form, "alice");
             var login = (System.Collections.Generic.Dictionary<string, object>)((object[])Stub.Json()["logins"]).Last();
-            var md5 = string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("alice-pass")).Select(b => b.ToString("x2")));
             Assert.Equal("alice", login["id"]);
-            Assert.Equal(md5, login["password"]);
+            Assert.Equal("alice-pass", login["password"]);
             Assert.True(AmebaBest.Ameba.Login.isLogin());
             Assert.Equal("アリス", form.txtCommentName.Text);
 
@@ -52,6 +59,26 @@ public class StubJobTests
             await Ui.Until(() => !AmebaBest.Ameba.Login.isLogin());
             Assert.Equal("alice", Stub.Ids(Stub.Json()["logouts"]).Last());
         });
+    }
+
+    [Fact]
+    public void FailingRequestKeepsWindowResponsive()
+    {
+        Ui.Run(async none =>
+        {
+            // The stand-in has no certificate for this host, so every attempt fails and is retried.
+            var pending = hc.Navigate("https://unreachable.example/");
+            var clock = Stopwatch.StartNew();
+            var longest = TimeSpan.Zero;
+            while (clock.Elapsed < TimeSpan.FromSeconds(3))
+            {
+                var before = clock.Elapsed;
+                await Task.Delay(50);
+                if (clock.Elapsed - before > longest) longest = clock.Elapsed - before;
+            }
+            Assert.False(pending.IsCompleted);
+            Assert.True(longest < TimeSpan.FromSeconds(1), "the form's thread was blocked for " + longest);
+        }, openForm: false);
     }
 
     [Fact]

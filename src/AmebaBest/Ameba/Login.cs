@@ -1,6 +1,6 @@
 /*
- * Saved accounts live in the ameba table. regist stores Cypher.encrypt of Cypher.md5 of the
- * password, and login passes Cypher.decrypt of that stored value on as the password. login and
+ * Saved accounts live in the ameba table. regist stores Cypher.encrypt of the password, and
+ * login passes Cypher.decrypt of that stored value on as the password. login and
  * logout run the AmebaCommon.Login request while, if the setting is checked, the embedded browser
  * visits the matching page. Only after the request completes does the profile pane change.
  */
@@ -21,7 +21,7 @@ namespace AmebaBest.Ameba {
         }
 
         public static bool regist(string id, string pw) {
-            pw = Cypher.encrypt(Cypher.md5(pw));
+            pw = Cypher.encrypt(pw);
             return SQLite.execute("INSERT INTO ameba (amebaId,password) VALUES ('" + esc(id) + "','" + esc(pw) + "');");
         }
 
