@@ -30,8 +30,7 @@ namespace AmebaBest
 			btnRemoveReaderDifference.Enabled = false;
 			try
 			{
-				bool flag = !Ameba.Login.isLogin();
-				if (flag)
+				if (!Ameba.Login.isLogin())
 				{
 					Common.alert("先にログインして下さい。");
 				}
@@ -47,8 +46,7 @@ namespace AmebaBest
 					RemoveReader.reader = await RemoveReader.getID("http://blog.ameba.jp/ucs/reader/readerlist.do?pageID=[page]", 999999);
 					// An empty favorites result gets exactly one more fetch, and whatever that
 					// returns is used, even if it is still empty.
-					bool flag2 = RemoveReader.favorite.Length == 0;
-					if (flag2)
+					if (RemoveReader.favorite.Length == 0)
 					{
 						RemoveReader.favorite = await RemoveReader.getID("http://blog.ameba.jp/ucs/blgfavorite/favoritelist.do?pageID=[page]", 999999);
 					}
@@ -62,8 +60,7 @@ namespace AmebaBest
 					ArrayList arrayList = new ArrayList();
 					foreach (string item in RemoveReader.favorite)
 					{
-						bool flag4 = Array.IndexOf<string>(RemoveReader.reader, item) == -1;
-						if (flag4)
+						if (Array.IndexOf<string>(RemoveReader.reader, item) == -1)
 						{
 							arrayList.Add(item);
 						}
@@ -121,14 +118,12 @@ namespace AmebaBest
 			{
 				// Column 0 is the tick box; a cell that was never ticked holds null, so null is
 				// tested before the cast.
-				bool flag = row.Cells[0].Value != null && (bool)row.Cells[0].Value;
-				if (flag)
+				if (row.Cells[0].Value != null && (bool)row.Cells[0].Value)
 				{
 					arrayList.Add(row.Cells[1].Value);
 				}
 			}
-			bool flag2 = arrayList.Count == 0;
-			if (flag2)
+			if (arrayList.Count == 0)
 			{
 				Common.alert("先に解除するIDを選択して下さい。");
 				return;
@@ -145,14 +140,12 @@ namespace AmebaBest
 			ArrayList arrayList = new ArrayList();
 			foreach (DataGridViewRow row in this.dgvRemoveReader.Rows)
 			{
-				bool flag = row.Cells[0].Value != null && (bool)row.Cells[0].Value;
-				if (flag)
+				if (row.Cells[0].Value != null && (bool)row.Cells[0].Value)
 				{
 					arrayList.Add(row.Cells[1].Value);
 				}
 			}
-			bool flag2 = arrayList.Count == 0;
-			if (flag2)
+			if (arrayList.Count == 0)
 			{
 				Common.alert("先に解除するIDを選択して下さい。");
 				return;
@@ -171,8 +164,7 @@ namespace AmebaBest
 			btnUnfollowDifference.Enabled = false;
 			try
 			{
-				bool flag = !Ameba.Login.isLogin();
-				if (flag)
+				if (!Ameba.Login.isLogin())
 				{
 					Common.alert("先にログインして下さい。");
 				}
@@ -202,8 +194,7 @@ namespace AmebaBest
 					// and followers {y, z} give {x}.
 					foreach (string item in Unfollow.following)
 					{
-						bool flag3 = Array.IndexOf<string>(Unfollow.followers, item) == -1;
-						if (flag3)
+						if (Array.IndexOf<string>(Unfollow.followers, item) == -1)
 						{
 							arrayList.Add(item);
 						}
@@ -246,8 +237,7 @@ namespace AmebaBest
 			foreach (HtmlElement element in this.wbArticle.Document.GetElementsByTagName("input"))
 			{
 				// The publish button is found by its input type and visible label.
-				bool flag = element.GetAttribute("Type") == "submit" && element.GetAttribute("value") == "全員に公開";
-				if (flag)
+				if (element.GetAttribute("Type") == "submit" && element.GetAttribute("value") == "全員に公開")
 				{
 					// The title is read before the click, while the form is still loaded.
 					string title = this.wbArticle.Document.GetElementById("title").GetAttribute("value");
@@ -255,31 +245,26 @@ namespace AmebaBest
 					Task taskNow = null;
 					Task taskMixi = null;
 					string tweetText = title + " を投稿しました。";
-					bool @checked = this.cbArticleNow.Checked;
-					if (@checked)
+					if (this.cbArticleNow.Checked)
 					{
 						// The Now and Mixi posts are started here and awaited later so they run at
 						// the same time; the Twitter post is not awaited.
 						taskNow = AmebaCommon.Now.Do(tweetText);
 					}
-					bool checked2 = this.cbArticleMixi.Checked;
-					if (checked2)
+					if (this.cbArticleMixi.Checked)
 					{
 						taskMixi = MixiForm.post(tweetText);
 					}
-					bool checked3 = this.cbArticleTwitter.Checked;
-					if (checked3)
+					if (this.cbArticleTwitter.Checked)
 					{
 						TwitterForm.post(tweetText);
 					}
 					this.rtbNowTweet.Text = "";
-					bool flag2 = taskNow != null;
-					if (flag2)
+					if (taskNow != null)
 					{
 						await taskNow;
 					}
-					bool flag3 = taskMixi != null;
-					if (flag3)
+					if (taskMixi != null)
 					{
 						await taskMixi;
 					}
