@@ -57,15 +57,15 @@ namespace AmebaBest
 					// Keeps favorites missing from the reader list, in favorites order. For
 					// example, favorites {a, b, c} and readers {b} give {a, c}; a duplicate
 					// favorite stays duplicated.
-					ArrayList arrayList = new ArrayList();
+					ArrayList difference = new ArrayList();
 					foreach (string item in RemoveReader.favorite)
 					{
 						if (Array.IndexOf<string>(RemoveReader.reader, item) == -1)
 						{
-							arrayList.Add(item);
+							difference.Add(item);
 						}
 					}
-					RemoveReader.difference = (string[])arrayList.ToArray(typeof(string));
+					RemoveReader.difference = (string[])difference.ToArray(typeof(string));
 					this.lbRemoveReaderDifference.Items.AddRange(RemoveReader.difference);
 					this.lblRemoveReaderDifference.Text = RemoveReader.difference.Length.ToString();
 				}
@@ -113,48 +113,48 @@ namespace AmebaBest
 
 		private async void btnRemoveReaderRelease_Click(object sender, EventArgs e)
 		{
-			ArrayList arrayList = new ArrayList();
+			ArrayList ticked = new ArrayList();
 			foreach (DataGridViewRow row in this.dgvRemoveReader.Rows)
 			{
 				// Column 0 is the tick box; a cell that was never ticked holds null, so null is
 				// tested before the cast.
 				if (row.Cells[0].Value != null && (bool)row.Cells[0].Value)
 				{
-					arrayList.Add(row.Cells[1].Value);
+					ticked.Add(row.Cells[1].Value);
 				}
 			}
-			if (arrayList.Count == 0)
+			if (ticked.Count == 0)
 			{
 				Common.alert("先に解除するIDを選択して下さい。");
 				return;
 			}
 			// The count label shows how many IDs are sent; false means the IDs are not
 			// blacklisted.
-			string[] id = (string[])arrayList.ToArray(typeof(string));
-			this.lblRemoveReaderCountEntire.Text = id.Length.ToString();
-			await RemoveReader.releaseReader(id, false);
+			string[] ids = (string[])ticked.ToArray(typeof(string));
+			this.lblRemoveReaderCountEntire.Text = ids.Length.ToString();
+			await RemoveReader.releaseReader(ids, false);
 		}
 
 		private async void btnRemoveReaderReleaseBlackList_Click(object sender, EventArgs e)
 		{
-			ArrayList arrayList = new ArrayList();
+			ArrayList ticked = new ArrayList();
 			foreach (DataGridViewRow row in this.dgvRemoveReader.Rows)
 			{
 				if (row.Cells[0].Value != null && (bool)row.Cells[0].Value)
 				{
-					arrayList.Add(row.Cells[1].Value);
+					ticked.Add(row.Cells[1].Value);
 				}
 			}
-			if (arrayList.Count == 0)
+			if (ticked.Count == 0)
 			{
 				Common.alert("先に解除するIDを選択して下さい。");
 				return;
 			}
-			string[] id = (string[])arrayList.ToArray(typeof(string));
-			this.lblRemoveReaderCountEntire.Text = id.Length.ToString();
+			string[] ids = (string[])ticked.ToArray(typeof(string));
+			this.lblRemoveReaderCountEntire.Text = ids.Length.ToString();
 			// True also blacklists the IDs, so the blacklist box is reloaded afterwards to show
 			// them.
-			await RemoveReader.releaseReader(id, true);
+			await RemoveReader.releaseReader(ids, true);
 			this.lbBlackListId.Items.Clear();
 			this.lbBlackListId.Items.AddRange(BlackList.idView());
 		}
@@ -189,17 +189,17 @@ namespace AmebaBest
 					Unfollow.following = await taskFollowing;
 					this.lbUnfollowFollowing.Items.AddRange(Unfollow.following);
 					this.lblUnfollowFollowing.Text = Unfollow.following.Length.ToString();
-					ArrayList arrayList = new ArrayList();
+					ArrayList difference = new ArrayList();
 					// Keeps follows missing from the followers list. For example, following {x, y}
 					// and followers {y, z} give {x}.
 					foreach (string item in Unfollow.following)
 					{
 						if (Array.IndexOf<string>(Unfollow.followers, item) == -1)
 						{
-							arrayList.Add(item);
+							difference.Add(item);
 						}
 					}
-					Unfollow.difference = (string[])arrayList.ToArray(typeof(string));
+					Unfollow.difference = (string[])difference.ToArray(typeof(string));
 					this.lbUnfollowDifference.Items.AddRange(Unfollow.difference);
 					this.lblUnfollowDifference.Text = Unfollow.difference.Length.ToString();
 				}
@@ -218,11 +218,11 @@ namespace AmebaBest
 				return;
 			}
 			this.lblUnfollowCountEntire.Text = this.chklbUnfollowReleaseList.CheckedItems.Count.ToString();
-			string[] id = Common.chklbParse(this.chklbUnfollowReleaseList.CheckedItems);
+			string[] ids = Common.chklbParse(this.chklbUnfollowReleaseList.CheckedItems);
 			// The label is set again from the parsed array, so it reflects what chklbParse
 			// returned.
-			this.lblUnfollowCountEntire.Text = id.Length.ToString();
-			await Unfollow.releaseFollow(id);
+			this.lblUnfollowCountEntire.Text = ids.Length.ToString();
+			await Unfollow.releaseFollow(ids);
 		}
 
 		private async void btnArticleSend_Click(object sender, EventArgs e)
