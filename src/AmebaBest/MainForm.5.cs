@@ -100,17 +100,17 @@ namespace AmebaBest
                 }
 
                 lbEditArticleSummary.Items.Clear();
-                Dictionary<string, string> getArticle;
+                Dictionary<string, string> articles;
                 // Keys become articleUrl and values become the list items, so keys are used as
                 // article URLs and values as display summaries.
-                getArticle = await AmebaCommon.EditArticle.getArticle(AmebaCommon.Login.current_id);
+                articles = await AmebaCommon.EditArticle.getArticle(AmebaCommon.Login.current_id);
                 // Keys and Values of one Dictionary enumerate in matching order, so with three
                 // articles, list item 1 and articleUrl[1] both refer to the second article.
-                articleUrl = new string[getArticle.Keys.Count];
-                getArticle.Keys.CopyTo(articleUrl, 0);
+                articleUrl = new string[articles.Keys.Count];
+                articles.Keys.CopyTo(articleUrl, 0);
 
-                string[] articleSummary = new string[getArticle.Values.Count];
-                getArticle.Values.CopyTo(articleSummary, 0);
+                string[] articleSummary = new string[articles.Values.Count];
+                articles.Values.CopyTo(articleSummary, 0);
 
                 lbEditArticleSummary.Items.AddRange(articleSummary);
             }
@@ -152,7 +152,7 @@ namespace AmebaBest
             await AmebaCommon.EditArticle.Do(articleUrl[lbEditArticleSummary.SelectedIndex], post_datetime);
 
             // 当ブログで紹介を行う
-            Task twitterTask = null;
+            Task nowTask = null;
             Task mixiTask = null;
             // The shared message is the list item's summary, a space, then the article's URL.
             string message = lbEditArticleSummary.SelectedItem.ToString() + " " + articleUrl[lbEditArticleSummary.SelectedIndex];
@@ -160,7 +160,7 @@ namespace AmebaBest
             // 当ブログで紹介
             if (cbEditArticleNow.Checked)
             {
-                twitterTask = AmebaCommon.Now.Do(message);
+                nowTask = AmebaCommon.Now.Do(message);
             }
             // mixiボイスに投稿
             if (cbEditArticleMixi.Checked)
@@ -177,9 +177,9 @@ namespace AmebaBest
             rtbNowTweet.Text = "";
 
             // 終了を待ちます
-            if (twitterTask != null)
+            if (nowTask != null)
             {
-                await twitterTask;
+                await nowTask;
             }
             if (mixiTask != null)
             {
@@ -208,15 +208,15 @@ namespace AmebaBest
                 }
 
                 chklbSaveArticleSummary.Items.Clear();
-                Dictionary<string, string> getArticle;
-                getArticle = await SaveArticle.getArticle(AmebaCommon.Login.current_id);
+                Dictionary<string, string> articles;
+                articles = await SaveArticle.getArticle(AmebaCommon.Login.current_id);
                 // saveArticleUrl[i] matches item i of chklbSaveArticleSummary by the same ordering
                 // rule as articleUrl.
-                saveArticleUrl = new string[getArticle.Keys.Count];
-                getArticle.Keys.CopyTo(saveArticleUrl, 0);
+                saveArticleUrl = new string[articles.Keys.Count];
+                articles.Keys.CopyTo(saveArticleUrl, 0);
 
-                string[] articleSummary = new string[getArticle.Values.Count];
-                getArticle.Values.CopyTo(articleSummary, 0);
+                string[] articleSummary = new string[articles.Values.Count];
+                articles.Values.CopyTo(articleSummary, 0);
 
                 chklbSaveArticleSummary.Items.AddRange(articleSummary);
 
