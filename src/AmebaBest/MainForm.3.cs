@@ -12,7 +12,7 @@ namespace AmebaBest
     using System.Threading.Tasks;
     using System.Windows.Forms;
     /// <summary>
-    /// MainFormSample
+    /// The main window.
     /// </summary>
     public partial class MainForm : Form
     {
@@ -47,10 +47,9 @@ namespace AmebaBest
 
             this.cbExtractionCategory.Items.Clear();
             var categories = await AmebaCommon.Extraction.getCategory();
-            var cs = categories;
             // Element 0 fills the combo box and element 1 goes into the static CategoryID.
-            this.cbExtractionCategory.Items.AddRange(cs[0]);
-            MainForm.CategoryID = cs[1];
+            this.cbExtractionCategory.Items.AddRange(categories[0]);
+            MainForm.CategoryID = categories[1];
 
             await hcTask;
         }
