@@ -133,10 +133,10 @@ namespace AmebaBest
                 }
                 else
                 {
-                    int i;
-                    if (int.TryParse((string)row.Cells[5].Value, out i) == false)
+                    int rank;
+                    if (int.TryParse((string)row.Cells[5].Value, out rank) == false)
                         row.Cells[0].Value = true;
-                    else if (i <= nudRemoveReaderPageRank.Value)
+                    else if (rank <= nudRemoveReaderPageRank.Value)
                         row.Cells[0].Value = true;
                 }
             }
@@ -228,9 +228,9 @@ namespace AmebaBest
         private void btnBlackListDelete_Click(object sender, EventArgs e)
         {
             if (lbBlackListId.SelectedItems.Count == 1) {
-                string str = lbBlackListId.SelectedItem.ToString();
-                if (MessageBox.Show(str + "を削除しますか。", "削除の確認", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes) {
-                    if (BlackList.delete(str)) {
+                string id = lbBlackListId.SelectedItem.ToString();
+                if (MessageBox.Show(id + "を削除しますか。", "削除の確認", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes) {
+                    if (BlackList.delete(id)) {
                         lbBlackListId.Items.Clear();
                         lbBlackListId.Items.AddRange(BlackList.idView());
                     }
@@ -244,8 +244,7 @@ namespace AmebaBest
         {
             // The box is reloaded from idView() after registering, so it shows what the blacklist
             // holds, without duplicates or refused IDs.
-            string[] target = Common.import();
-            Ameba.BlackList.regist(target);
+            Ameba.BlackList.regist(Common.import());
             lbBlackListId.Items.Clear();
             lbBlackListId.Items.AddRange(BlackList.idView());
         }
