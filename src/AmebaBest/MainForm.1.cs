@@ -1190,7 +1190,7 @@ namespace AmebaBest
             this.btnEditIdBlackList2.Name = "btnEditIdBlackList2";
             this.btnEditIdBlackList2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdBlackList2.Text = "ブラックリスト";
-            this.btnEditIdBlackList2.Click += new System.EventHandler(this.btnEditIdBlackList_Click);
+            this.btnEditIdBlackList2.Click += new System.EventHandler(this.btnEditIdBlackList2_Click);
             // btnEditIdImport2
             this.tabEditId.Controls.Add(this.btnEditIdImport2);
             this.btnEditIdImport2.Location = new System.Drawing.Point(550, 243);
@@ -1204,7 +1204,7 @@ namespace AmebaBest
             this.btnEditIdExport2.Name = "btnEditIdExport2";
             this.btnEditIdExport2.Size = new System.Drawing.Size(90, 23);
             this.btnEditIdExport2.Text = "Export";
-            this.btnEditIdExport2.Click += new System.EventHandler(this.btn2EditIdExport_Click);
+            this.btnEditIdExport2.Click += new System.EventHandler(this.btnEditIdExport2_Click);
             // label54
             this.label54.AutoSize = true;
             this.label54.Location = new System.Drawing.Point(20, 20);

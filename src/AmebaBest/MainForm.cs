@@ -335,7 +335,7 @@ namespace AmebaBest
         /// <summary>
         /// Same as the space 1 blacklist button, but it reads space 2's checked items.
         /// </summary>
-        private void btnEditIdBlackList_Click(object sender, EventArgs e)
+        private void btnEditIdBlackList2_Click(object sender, EventArgs e)
         {
             string[] items = (string[])ArrayList.Adapter(chklbEditIdSpace2.CheckedItems).ToArray(typeof(string));
 
@@ -376,7 +376,7 @@ namespace AmebaBest
             Common.export(chklbEditIdSpace1.CheckedItems);
         }
 
-        private void btn2EditIdExport_Click(object sender, EventArgs e)
+        private void btnEditIdExport2_Click(object sender, EventArgs e)
         {
             Common.export(chklbEditIdSpace2.CheckedItems);
         }

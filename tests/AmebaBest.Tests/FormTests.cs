@@ -95,7 +95,7 @@ public class FormTests
             form.chklbEditIdSpace2.SetItemChecked(1, true);
             File.Delete(export);
             Ui.AnswerFile(export);
-            Ui.Click(form, "btn2EditIdExport_Click");
+            Ui.Click(form, "btnEditIdExport2_Click");
             Assert.Equal("x2", File.ReadAllText(export));
         });
     }
