@@ -1,8 +1,8 @@
 /*
- * Declares the main window's controls and holds part 1 of InitializeComponent. It creates every
- * control, calls Part2 and Part3, then lays out what those two leave out (the window itself, the
- * tabs, the account area, the ID list, and the extraction, ID-editing, blacklist, now, article,
- * auto-mode and settings tabs) and wires the events.
+ * Declares the main window's controls and holds InitializeComponent. It creates every control,
+ * calls InitializeComponentPart2 and InitializeComponentPart3, then lays out what those two leave
+ * out (the window itself, the tabs, the account area, the ID list, and the extraction, ID-editing,
+ * blacklist, now, article, auto-mode and settings tabs) and wires the events.
  */
 using System;
 using System.Windows.Forms;

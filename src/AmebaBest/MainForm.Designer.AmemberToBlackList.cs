@@ -1,3 +1,7 @@
+/*
+ * InitializeComponentPart3 of the main window: the end of the アメンバー tab and the 読者登録,
+ * 読者解除, フォロー, フォロー解除 and ブラックリスト tabs.
+ */
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

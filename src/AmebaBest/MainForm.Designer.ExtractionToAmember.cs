@@ -1,3 +1,8 @@
+/*
+ * InitializeComponentPart2 of the main window: the extraction options (profile search, keyword,
+ * group, like count, footprint sources, category and method) and the ペタ, グルっぽペタ, いいね and
+ * アメンバー tabs.
+ */
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
