@@ -1,3 +1,7 @@
+/*
+ * Encrypts and decrypts text with AES (Rijndael) under a key and IV derived from a fixed password,
+ * returning Base64 text; used for the saved account passwords. md5 gives a lowercase hex digest.
+ */
 using System;
 using System.Security.Cryptography;
 using System.Text;
@@ -11,14 +15,12 @@ namespace AmebaBest
         //暗号化する
         public static string encrypt(string str)
         {
-            string rtn = EncryptString(str, pw);
-            return rtn;
+            return EncryptString(str, pw);
         }
         //復号化する
         public static string decrypt(string str)
         {
-            string rtn = DecryptString(str, pw);
-            return rtn;
+            return DecryptString(str, pw);
         }
         private static string EncryptString(string sourceString, string password)
         {
