@@ -14,11 +14,11 @@ namespace AmebaBest
         public static ArrayList array_unique(ArrayList array)
         {
             ArrayList uniqueArray = new ArrayList();
-            foreach (var hoge in array)
+            foreach (var item in array)
             {
-                if (uniqueArray.IndexOf(hoge) == -1)
+                if (uniqueArray.IndexOf(item) == -1)
                 {
-                    uniqueArray.Add(hoge);
+                    uniqueArray.Add(item);
                 }
             }
             return uniqueArray;
@@ -26,11 +26,11 @@ namespace AmebaBest
         public static List<string> array_unique(List<string> array)
         {
             List<string> uniqueArray = new List<string>();
-            foreach (var hoge in array)
+            foreach (var item in array)
             {
-                if (uniqueArray.IndexOf(hoge) == -1)
+                if (uniqueArray.IndexOf(item) == -1)
                 {
-                    uniqueArray.Add(hoge);
+                    uniqueArray.Add(item);
                 }
             }
             return uniqueArray;
@@ -45,11 +45,11 @@ namespace AmebaBest
             //ダイアログを表示する
             if (sfd.ShowDialog() == DialogResult.OK) {
                 //OKボタンがクリックされたとき、選択されたファイルに書き込む
-                string name_tables = sfd.FileName;
+                string fileName = sfd.FileName;
                 string line = string.Join(",", amebaids);
-                StreamWriter result = new StreamWriter(name_tables, false, System.Text.Encoding.UTF8);
-                result.Write(line);
-                result.Close();
+                StreamWriter writer = new StreamWriter(fileName, false, System.Text.Encoding.UTF8);
+                writer.Write(line);
+                writer.Close();
             }
         }
 
@@ -79,8 +79,8 @@ namespace AmebaBest
             //ダイアログを表示する
             if (ofd.ShowDialog() == DialogResult.OK) {
                 //OKボタンがクリックされたとき、選択されたファイルを開く
-                string name_tables = ofd.FileName;
-                var sr = new StreamReader(name_tables);
+                string fileName = ofd.FileName;
+                var sr = new StreamReader(fileName);
                 string str = sr.ReadToEnd();
                 sr.Close();
                 str = Regex.Replace(str, "\r?\n", ",");
@@ -91,36 +91,36 @@ namespace AmebaBest
         }
         public static string[] chklbParse(CheckedListBox.CheckedItemCollection items)
         {
-            ArrayList tmp = new ArrayList();
+            ArrayList texts = new ArrayList();
             foreach (object item in items) {
-                tmp.Add(item.ToString());
+                texts.Add(item.ToString());
             }
-            return (String[])tmp.ToArray(typeof(string));
+            return (String[])texts.ToArray(typeof(string));
         }
 
         public static string[] chklbParse(CheckedListBox.ObjectCollection items)
         {
-            ArrayList tmp = new ArrayList();
+            ArrayList texts = new ArrayList();
             foreach (object item in items) {
-                tmp.Add(item.ToString());
+                texts.Add(item.ToString());
             }
-            return (String[])tmp.ToArray(typeof(string));
+            return (String[])texts.ToArray(typeof(string));
         }
 
         public static string[] lbParse(ListBox.ObjectCollection items)
         {
-            ArrayList tmp = new ArrayList();
+            ArrayList texts = new ArrayList();
             foreach (object item in items) {
-                tmp.Add(item.ToString());
+                texts.Add(item.ToString());
             }
-            return (String[])tmp.ToArray(typeof(string));
+            return (String[])texts.ToArray(typeof(string));
         }
 
         public static string[] keycParse(Dictionary<string, string>.KeyCollection keyc)
         {
-            string[] rtn = new string[keyc.Count];
-            keyc.CopyTo(rtn, 0);
-            return rtn;
+            string[] keys = new string[keyc.Count];
+            keyc.CopyTo(keys, 0);
+            return keys;
         }
         public static void alert(String txt)
         {
