@@ -12,8 +12,7 @@ namespace AmebaBest
         {
             try
             {
-                long ch = PageRank.checkSum("info:" + url);
-                url = "http://toolbarqueries.google.co.jp/tbr?client=navclient-auto&iqrn=uqfC&ie=UTF-8&oe=UTF-8&querytime=sC&features=Rank:&q=info:" + HttpUtility.UrlEncode(url) + "&ch=6" + ch;
+                url = "http://toolbarqueries.google.co.jp/tbr?client=navclient-auto&iqrn=uqfC&ie=UTF-8&oe=UTF-8&querytime=sC&features=Rank:&q=info:" + HttpUtility.UrlEncode(url) + "&ch=6" + PageRank.checkSum("info:" + url);
             }
             catch (Exception e)
             {
@@ -23,37 +22,34 @@ namespace AmebaBest
             rankStr = Regex.Replace(rankStr, "^.*:", "");
             return rankStr;
         }
-        private static long checkSum(string iurl)
+        private static long checkSum(string url)
         {
             checked
             {
-                int length = iurl.Length;
+                int length = url.Length;
                 long[] value = new long[]
                 {
                     -1640531527L,
                     -1640531527L,
                     -432694688L
                 };
-                int start = 0;
-                int last = length;
-                int pos = start;
+                int pos = 0;
                 while (true)
                 {
-                    if (pos > last)
+                    if (pos > length)
                     {
                         break;
                     }
-                    bool isTail = pos > length - 12;
                     long third;
-                    if (isTail)
+                    if (pos > length - 12)
                     {
-                        third = value[2] + (PageRank.c2i(iurl, (long)(pos + 8)) << 8) + (long)length;
+                        third = value[2] + (PageRank.c2i(url, pos + 8) << 8) + length;
                     }
                     else
                     {
-                        third = value[2] + PageRank.c2i(iurl, (long)(pos + 8));
+                        third = value[2] + PageRank.c2i(url, pos + 8);
                     }
-                    value = PageRank.mix(value[0] + PageRank.c2i(iurl, (long)pos), value[1] + PageRank.c2i(iurl, (long)(pos + 4)), third);
+                    value = PageRank.mix(value[0] + PageRank.c2i(url, pos), value[1] + PageRank.c2i(url, pos + 4), third);
                     pos += 12;
                 }
                 return value[2];
@@ -99,13 +95,11 @@ namespace AmebaBest
             checked
             {
                 long result = 0L;
-                bool inRange = k <= (long)s.Length;
-                if (inRange)
+                if (k <= s.Length)
                 {
                     char[] chars = s.Substring((int)k).ToCharArray();
-                    int first = 0;
                     int upper = Information.UBound(chars, 1);
-                    int i = first;
+                    int i = 0;
                     while (true)
                     {
                         if (i > upper)
