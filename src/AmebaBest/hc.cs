@@ -84,9 +84,9 @@ namespace AmebaBest
                 if (response.Content.Headers.ContentEncoding.ToString() == "gzip")
                 {
                     var stream = await response.Content.ReadAsStreamAsync();
-                    var stream2 = new GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
-                    var read = new StreamReader(stream2);
-                    str = read.ReadToEnd();
+                    var gzip = new GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
+                    var reader = new StreamReader(gzip);
+                    str = reader.ReadToEnd();
                 }
                 else
                 {
@@ -160,9 +160,9 @@ namespace AmebaBest
                 if (response.Content.Headers.ContentEncoding.ToString() == "gzip")
                 {
                     var stream = await response.Content.ReadAsStreamAsync();
-                    var stream2 = new GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
-                    var read = new StreamReader(stream2);
-                    str = read.ReadToEnd();
+                    var gzip = new GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
+                    var reader = new StreamReader(gzip);
+                    str = reader.ReadToEnd();
                 }
                 else
                 {
@@ -188,8 +188,8 @@ namespace AmebaBest
         {
             var http = new HttpClient();
             byte[] data = await http.GetByteArrayAsync(url);
-            var c = new ImageConverter();
-            return (Bitmap)c.ConvertFrom(data);
+            var converter = new ImageConverter();
+            return (Bitmap)converter.ConvertFrom(data);
         }
 
 
