@@ -63,10 +63,10 @@ namespace AmebaBest
         public static string match(string subject, string pattern)
         {
             Regex regex = new Regex(pattern);
-            Match mc = regex.Match(subject);
+            Match first = regex.Match(subject);
             // A failed Match still has a Value, so the caller gets an empty string rather than
             // null.
-            return mc.Value;
+            return first.Value;
         }
         /// <summary>
         /// 正規表現:マッチ(1つ目)
@@ -77,8 +77,8 @@ namespace AmebaBest
         public static string match(string subject, string pattern, RegexOptions options)
         {
             Regex regex = new Regex(pattern, options);
-            Match mc = regex.Match(subject);
-            return mc.Value;
+            Match first = regex.Match(subject);
+            return first.Value;
         }
     }
 }
