@@ -20,12 +20,12 @@ namespace AmebaBest.Ameba
 
 		public async static Task<bool> isSkip(string amebaid,bool automode)
 		{
-			var boxSettingsSkipFlag = MainForm.dchkGetCheckBox(MainForm.mainform.chkSettingsSkipNotUpdate);
+			var boxSettingsSkipNotUpdate = MainForm.dchkGetCheckBox(MainForm.mainform.chkSettingsSkipNotUpdate);
 			var boxSettingsSkipPagerank = MainForm.dchkGetCheckBox(MainForm.mainform.chkSettingsSkipLowPagerank);
 			var boxSettingsViewFavorite = MainForm.dchkGetCheckBox(MainForm.mainform.chkSettingsSkipNotViewFavorite);
 			var boxSettingsViewReader = MainForm.dchkGetCheckBox(MainForm.mainform.chkSettingsSkipNotViewReader);
 			var boxSettingsSkipDay = MainForm.dvalGetNud(MainForm.mainform.nudSettingsSkipNotUpdate);
-			var boxSettingsSkilPagerank = MainForm.dvalGetNud(MainForm.mainform.nudSettingsSkipLowPagerank);
+			var boxSettingsSkipPagerankLimit = MainForm.dvalGetNud(MainForm.mainform.nudSettingsSkipLowPagerank);
 
 
 			// The settings are in seconds. For example, 2 and 5 give a wait from 2000 to 4999 ms,
@@ -37,26 +37,26 @@ namespace AmebaBest.Ameba
 			string lastUpdate = null;
 			bool viewFavorite = false;
 			bool viewReader = false;
-			if (boxSettingsSkipFlag || boxSettingsSkipPagerank || boxSettingsViewFavorite || boxSettingsViewReader)
+			if (boxSettingsSkipNotUpdate || boxSettingsSkipPagerank || boxSettingsViewFavorite || boxSettingsViewReader)
 			{
 
-				if (boxSettingsSkipFlag || boxSettingsViewFavorite || boxSettingsViewReader)
+				if (boxSettingsSkipNotUpdate || boxSettingsViewFavorite || boxSettingsViewReader)
 				{
 					// Element 0 is the last update text, and elements 1 and 2 are the favorite and
 					// reader display flags.
-					object[] array = await RemoveReader.getDetail("http://ameblo.jp/" + amebaid + "/");
-					lastUpdate = (string)array[0];
-					viewFavorite = (bool)array[1];
-					viewReader = (bool)array[2];
-					if (boxSettingsSkipFlag)
+					object[] detail = await RemoveReader.getDetail("http://ameblo.jp/" + amebaid + "/");
+					lastUpdate = (string)detail[0];
+					viewFavorite = (bool)detail[1];
+					viewReader = (bool)detail[2];
+					if (boxSettingsSkipNotUpdate)
 					{
 						// DateTime.Parse throws if the text is null or not a date. With a 30-day
-						// limit and a last update 40 days ago, one is earlier than two, so the
-						// member is skipped.
-						DateTime one = DateTime.Parse(lastUpdate);
+						// limit and a last update 40 days ago, lastUpdateDate is earlier than
+						// limitDate, so the member is skipped.
+						DateTime lastUpdateDate = DateTime.Parse(lastUpdate);
 						TimeSpan day = new TimeSpan(boxSettingsSkipDay, 0, 0, 0);
-						DateTime two = DateTime.Now - day;
-						if (one < two)
+						DateTime limitDate = DateTime.Now - day;
+						if (lastUpdateDate < limitDate)
 						{
 							resultview(amebaid, lastUpdate, viewFavorite, viewReader, pageRank, automode, sleep_min, sleep_max);
 							return true;
@@ -84,15 +84,14 @@ namespace AmebaBest.Ameba
 				// counts as a skip, and with a limit of 3, rank 3 is skipped while rank 4 is kept.
 				if (boxSettingsSkipPagerank)
 				{
-					string line = await PageRank.GetPageRank("http://ameblo.jp/" + amebaid + "/");
-					pageRank = line;
-					int num;
-					if (!int.TryParse(pageRank, out num))
+					pageRank = await PageRank.GetPageRank("http://ameblo.jp/" + amebaid + "/");
+					int rank;
+					if (!int.TryParse(pageRank, out rank))
 					{
 						resultview(amebaid, lastUpdate, viewFavorite, viewReader, pageRank, automode, sleep_min, sleep_max);
 						return true;
 					}else{
-						if (num <= boxSettingsSkilPagerank)
+						if (rank <= boxSettingsSkipPagerankLimit)
 						{
 							resultview(amebaid, lastUpdate, viewFavorite, viewReader, pageRank, automode, sleep_min, sleep_max);
 							return true;
