@@ -24,8 +24,7 @@ namespace AmebaBest.Ameba
         /// </summary>
         public static async Task<Dictionary<string, string>> getArticle(string amebaid)
         {
-            var articles = await AmebaCommon.EditArticle.getArticle(amebaid);
-            return articles;
+            return await AmebaCommon.EditArticle.getArticle(amebaid);
         }
 
         /// <summary>
