@@ -36,10 +36,10 @@ namespace AmebaBest.Ameba
                 // the processed total can be lower than the number of ids handled.
                 switch (result)
                 {
-                    case -3:
+                    case AmebaCommon.Status.ERROR:
                         countError++;
                         break;
-                    case 1:
+                    case AmebaCommon.Status.SUCCESS:
                         countSuccess++;
                         break;
                 }
