@@ -32,11 +32,11 @@ namespace AmebaBest.Ameba {
         public static string[] idView() {
             var result = SQLite.select("SELECT amebaId FROM ameba;");
             // One entry per row, taken from the first selected column.
-            var id = new string[result.Length];
+            var ids = new string[result.Length];
             for(var i = 0; i < result.Length; i++) {
-                id[i] = result[i][0];
+                ids[i] = result[i][0];
             }
-            return id;
+            return ids;
         }
 
         static public async Task<bool> login(string id) {
@@ -45,25 +45,25 @@ namespace AmebaBest.Ameba {
             // Takes the first matching row's stored password.
             var pw = Cypher.decrypt(data[0][0]);
 
-            var al = new AmebaCommon.Login();
+            var client = new AmebaCommon.Login();
             // The request starts before navigation and is awaited only afterwards, so both run at
             // once.
-            var loginTask = al.login(id, pw);
+            var loginTask = client.login(id, pw);
 
             // ログイン用ページを開く
-            string p = "serviceId=" + System.Web.HttpUtility.UrlEncode("0");
-            p += "&amebaId=" + System.Web.HttpUtility.UrlEncode(id);
-            p += "&password=" + System.Web.HttpUtility.UrlEncode(pw);
-            p += "&Submit.x=" + System.Web.HttpUtility.UrlEncode("0");
-            p += "&Submit.y=" + System.Web.HttpUtility.UrlEncode("0");
+            string post = "serviceId=" + System.Web.HttpUtility.UrlEncode("0");
+            post += "&amebaId=" + System.Web.HttpUtility.UrlEncode(id);
+            post += "&password=" + System.Web.HttpUtility.UrlEncode(pw);
+            post += "&Submit.x=" + System.Web.HttpUtility.UrlEncode("0");
+            post += "&Submit.y=" + System.Web.HttpUtility.UrlEncode("0");
             // ASCII suffices because every value was URL-encoded, leaving only ASCII characters.
-            byte[] postData = Encoding.ASCII.GetBytes(p);
+            byte[] postData = Encoding.ASCII.GetBytes(post);
             if(MainForm.mainform.chkSettingsMyPage.Checked) wbc.Navigate(MainForm.mainform.wbMain, "http://www.ameba.jp/login.do", postData);
 
             await loginTask;
 
             // Runs after the await, so imgUrl and myName hold the completed login's results.
-            setProfHtml(al.imgUrl, al.myName, id);
+            setProfHtml(client.imgUrl, client.myName, id);
 
             return true;
         }
