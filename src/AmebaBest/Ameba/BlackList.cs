@@ -30,11 +30,11 @@ namespace AmebaBest.Ameba {
 
         public static string[] idView() {
             var result = SQLite.select("SELECT amebaId FROM blacklist;");
-            var id = new string[result.Length];
+            var ids = new string[result.Length];
             for(var i = 0; i < result.Length; i++) {
-                id[i] = result[i][0];
+                ids[i] = result[i][0];
             }
-            return id;
+            return ids;
         }
     }
 }
