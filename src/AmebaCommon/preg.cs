@@ -45,11 +45,7 @@ namespace AmebaCommon
 			List<string> list = new List<string>();
 			foreach (Match match in matchCollection)
 			{
-				// item and match2 only alias list and match, so the result equals the overload
-				// that takes options, run with default options.
-				List<string> item = list;
-				Match match2 = match;
-				item.Add(match2.Value);
+				list.Add(match.Value);
 			}
 			return list.ToArray();
 		}
