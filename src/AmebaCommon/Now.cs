@@ -10,11 +10,11 @@ namespace AmebaCommon {
   class Now {
     public static async Task<int> Do(string entryText) {
       var html = await hc.Navigate("http://now.ameba.jp/");
-      var norisokoken = Regex.Replace(html, @"^.*?TOKEN : ""(.*?)"".*$", "$1",
+      var token = Regex.Replace(html, @"^.*?TOKEN : ""(.*?)"".*$", "$1",
           RegexOptions.IgnoreCase);
       Dictionary<string, string> post = new Dictionary<string, string>();
       post.Add("entryText", entryText);
-      post.Add("token", norisokoken);
+      post.Add("token", token);
 
       html = await hc.Navigate("http://now.ameba.jp/api/entryPost", post);
       if(Regex.IsMatch(html, "status=.?success")) {
