@@ -30,14 +30,14 @@ namespace AmebaCommon {
             }
             // Keeps only the quoted NOW.TOKEN value; with no match, Replace returns the whole page
             // as it is.
-            String success = Regex.Replace(html, "^.*?NOW.TOKEN = \"([0-9A-Z].+?)\".*$", "$1");
+            String token = Regex.Replace(html, "^.*?NOW.TOKEN = \"([0-9A-Z].+?)\".*$", "$1");
 
-            Dictionary<String, String> gets2 = new Dictionary<String, String>() {
+            Dictionary<String, String> post = new Dictionary<String, String>() {
                 {"followAmebaId",amebaid},
-                {"token",success},
+                {"token",token},
             };
 
-            if (Regex.IsMatch(await hc.Navigate("https://now.ameba.jp/api/follow", gets2), "status=.?success")) {
+            if (Regex.IsMatch(await hc.Navigate("https://now.ameba.jp/api/follow", post), "status=.?success")) {
                 return 1;
             }
 
@@ -80,8 +80,8 @@ namespace AmebaCommon {
         /// <param name="sourceUrl">取得するページのURL</param>
         /// <returns>ページ内のIDの配列</returns>
         private static async Task<String[]> getFollowId(String sourceUrl) {
-            String result = await hc.Navigate(sourceUrl);
-            String[] ids = preg.matches(result, "data-ameba-id=\".+?\"", RegexOptions.IgnoreCase);
+            String html = await hc.Navigate(sourceUrl);
+            String[] ids = preg.matches(html, "data-ameba-id=\".+?\"", RegexOptions.IgnoreCase);
             for (int i = 0; i < ids.Length; i++) {
                 // Turns data-ameba-id="abc/x" into abc: the first replace drops everything up to
                 // the first quote and the closing quote, and the second drops everything from the
@@ -97,20 +97,20 @@ namespace AmebaCommon {
         /// <param name="amebaid">フォローを解除するアメーバID</param>
         /// <returns>成功で1、失敗で-3</returns>
         public static async Task<int> release(String amebaid) {
-            String get = await hc.Navigate("https://now.ameba.jp/" + Login.current_id + "/following/");
+            String html = await hc.Navigate("https://now.ameba.jp/" + Login.current_id + "/following/");
             // Removing tabs and spaces first is why the token pattern below expects varNOW with no
             // gap.
-            get = Regex.Replace(get, "\t| ", "");
-            get = Regex.Replace(get, "^.*?varNOW=.TOKEN:.+?([A-Z0-9]+).*$", "$1");
+            html = Regex.Replace(html, "\t| ", "");
+            String token = Regex.Replace(html, "^.*?varNOW=.TOKEN:.+?([A-Z0-9]+).*$", "$1");
 
-            Dictionary<String, String> gets2 = new Dictionary<String, String>() {
+            Dictionary<String, String> post = new Dictionary<String, String>() {
                 {"unfollowAmebaId",amebaid},
-                {"token",get},
+                {"token",token},
             };
 
-            get = await hc.Navigate("https://now.ameba.jp/api/unfollow", gets2);
+            html = await hc.Navigate("https://now.ameba.jp/api/unfollow", post);
 
-            if(Regex.IsMatch(get, "status=.?success")) {
+            if(Regex.IsMatch(html, "status=.?success")) {
                 return 1;
             } else {
                 return -3;
