@@ -39,7 +39,7 @@ namespace AmebaCommon {
         /// <param name="id">アメーバID</param>
         /// <param name="pw">パスワード</param>
         public async Task login(String id, String pw) {
-            Dictionary<String, String> gets = new Dictionary<String, String>() {
+            Dictionary<String, String> post = new Dictionary<String, String>() {
                 {"serviceId","0"},
                 {"amebaId",id},
                 {"password",pw},
@@ -47,18 +47,16 @@ namespace AmebaCommon {
                 {"Submit.y","0"},
             };
 
-            String re = await hc.Navigate("https://www.ameba.jp/login.do", gets);
-
-            String result = re;
+            String html = await hc.Navigate("https://www.ameba.jp/login.do", post);
 
             // Each pattern keeps only its capture; if the markup is not found, the field holds the
             // whole response.
-            imgUrl = Regex.Replace(result, "^.*?<div class=\"profImg\">.+?src=\"(http://.+?)\".+$", "$1");
-            myName = Regex.Replace(result, "^.*?<p class=\"nickname\".+?<a .+?>(.+?)</a>.+$", "$1");
+            imgUrl = Regex.Replace(html, "^.*?<div class=\"profImg\">.+?src=\"(http://.+?)\".+$", "$1");
+            myName = Regex.Replace(html, "^.*?<p class=\"nickname\".+?<a .+?>(.+?)</a>.+$", "$1");
 
             // Set only when the response shows the signed-in profile, so a refused login leaves
             // isLogin false.
-            if (Regex.IsMatch(result, "<div class=\"profImg\">")) current_id = id;
+            if (Regex.IsMatch(html, "<div class=\"profImg\">")) current_id = id;
 
         }
 
