@@ -27,13 +27,10 @@ namespace AmebaCommon
             // The entry list is requested before the edit form, and its response is not used.
             await hc.Navigate("http://blog.ameba.jp/ucs/entry/srventrylist.do", null);
 
-            var res4 = await hc.Navigate("http://blog.ameba.jp/ucs/entry/srventryupdateinput.do?id=" + id, null);
+            var html = await hc.Navigate("http://blog.ameba.jp/ucs/entry/srventryupdateinput.do?id=" + id, null);
 
-            var res_text = res4;
-
-            var f_text = res_text;
-            var f_text_i = preg.matches(f_text, @"<input.*?>", RegexOptions.IgnoreCase);
-            var f_text_s = preg.matches(f_text, @"<select.*?</select>", RegexOptions.IgnoreCase);
+            var inputs = preg.matches(html, @"<input.*?>", RegexOptions.IgnoreCase);
+            var selects = preg.matches(html, @"<select.*?</select>", RegexOptions.IgnoreCase);
 
             // Every field starts empty, so a field missing from the form is still posted, with an
             // empty value; return_action is never read from the page.
@@ -54,12 +51,12 @@ namespace AmebaCommon
 
             // Captures the inner text of the textarea whose id begins with entryTextArea; with no
             // match, Replace returns the whole page text.
-            string entry_text = Regex.Replace(f_text, @"^.*<textarea.*?id=""entryTextArea.*?>(.*?)</textarea>.*$", "$1", RegexOptions.IgnoreCase);
+            string entry_text = Regex.Replace(html, @"^.*<textarea.*?id=""entryTextArea.*?>(.*?)</textarea>.*$", "$1", RegexOptions.IgnoreCase);
 
             var next_url = "";
             // Finds the theme select and takes the value of the first option tag marked
             // selected="selected".
-            foreach (string e in f_text_s)
+            foreach (string e in selects)
             {
                 if (Regex.IsMatch(e, "name=\"theme_id\""))
                 {
@@ -77,7 +74,7 @@ namespace AmebaCommon
 
             // Each input tag is tested against every field name, so a later tag with the same name
             // overwrites an earlier value.
-            foreach (string x in f_text_i)
+            foreach (string x in inputs)
             {
                 if (Regex.IsMatch(x, "name=\"org.apache.struts.taglib.html.TOKEN\"",RegexOptions.IgnoreCase))
                 {
@@ -169,14 +166,13 @@ namespace AmebaCommon
 
             // next_url is relative to the blog host; if no public-save button was found it stays
             // empty and the fields are posted to the host root.
-            var res = await hc.Navigate("http://blog.ameba.jp/" + next_url, posts);
-            res_text = res;
+            await hc.Navigate("http://blog.ameba.jp/" + next_url, posts);
 
         }
 
         public static async Task<Dictionary<string,string>> getArticle(string amebaid)
         {
-            var posts2 = new Dictionary<string, string>();
+            var articles = new Dictionary<string, string>();
 
             var isEnd = false;
 
@@ -184,12 +180,11 @@ namespace AmebaCommon
             // and the loop ends after page 3.
             for (var i = 1; isEnd == false; i++)
             {
-                var res = await hc.Navigate("http://ameblo.jp/"+amebaid+"/entrylist-" + i.ToString() + ".html", null);
-                var res_text = res;
+                var html = await hc.Navigate("http://ameblo.jp/"+amebaid+"/entrylist-" + i.ToString() + ".html", null);
                 // Limits the search to the article block, so headings elsewhere on the page are
                 // not collected.
-                res_text = preg.match(res_text, "<article>.*?</article>");
-                var h1s = preg.matches(res_text, "<h1>.*?</h1>");
+                html = preg.match(html, "<article>.*?</article>");
+                var h1s = preg.matches(html, "<h1>.*?</h1>");
                 foreach (string e in h1s)
                 {
                     // Takes the heading's last href; a heading without one is kept whole as the
@@ -200,10 +195,10 @@ namespace AmebaCommon
                     var title = HttpUtility.HtmlDecode(Regex.Replace(Regex.Replace(e, @"^.*?<a.*?>(.*?)</a>.*$", "$1"), "<.*?>", ""));
                     // Keyed by address; the same address appearing twice across pages makes Add
                     // throw.
-                    posts2.Add(url, title);
+                    articles.Add(url, title);
                 }
 
-                var links = preg.matches(res_text, "<a .*?</a>");
+                var links = preg.matches(html, "<a .*?</a>");
                 // Assumes this is the last page until a link carrying pagingNext followed by the
                 // next-page label is found.
                 isEnd = true;
@@ -218,7 +213,7 @@ namespace AmebaCommon
 
             }
 
-            return posts2;
+            return articles;
         }
     }
 }
