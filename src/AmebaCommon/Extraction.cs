@@ -27,20 +27,18 @@ namespace AmebaCommon
             // match.
             string[] matches = preg.matches(str, "<dt.*?>.*?ranking.ameba.*?</a>", RegexOptions.IgnoreCase);
 
-            string[] output1 = new string[matches.Length];
-            string[] output2 = new string[matches.Length];
+            string[] names = new string[matches.Length];
+            string[] paths = new string[matches.Length];
             for (int i = 0; i < matches.Length; i++)
             {
-                output1[i] = Regex.Replace(matches[i], "<.*?>", "");
+                names[i] = Regex.Replace(matches[i], "<.*?>", "");
                 // Keeps only the path after the ranking host, without the closing quote: a link to
                 // ranking.ameba.jp/abc" gives abc.
-                output2[i] = Regex.Replace(preg.match(matches[i], "ranking.ameba.jp/.*?\""), "ranking.ameba.jp/|\"", "");
+                paths[i] = Regex.Replace(preg.match(matches[i], "ranking.ameba.jp/.*?\""), "ranking.ameba.jp/|\"", "");
             }
 
-            // The two arrays are parallel: output[0][i] is the visible name and output[1][i] its
-            // path.
-            string[][] output = { output1, output2 };
-            return output;
+            // The two arrays are parallel: [0][i] is the visible name and [1][i] its path.
+            return new string[][] { names, paths };
         }
 
         /// <summary>
@@ -52,7 +50,7 @@ namespace AmebaCommon
             List<string> list = new List<string>();
 
             //取得ページ
-            int page1 = 1;
+            int page = 1;
 
             while (true)
             {
@@ -62,21 +60,21 @@ namespace AmebaCommon
                 // branch decides which page reader is used.
                 if (0 == sourceUrl.IndexOf("http://ranking."))
                 {
-                    subIDs = await Extraction.getRankingId(sourceUrl.Replace("[page]", page1.ToString()));
+                    subIDs = await Extraction.getRankingId(sourceUrl.Replace("[page]", page.ToString()));
                 }
                 else if (0 == sourceUrl.IndexOf("http://ameblo.jp/"))
                 {
-                    subIDs = await Extraction.getOtherReaderId(sourceUrl.Replace("[page]", page1.ToString()));
+                    subIDs = await Extraction.getOtherReaderId(sourceUrl.Replace("[page]", page.ToString()));
                 }
                 else if (0 == sourceUrl.IndexOf("http://group."))
                 {
-                    subIDs = await Extraction.getGroupId(sourceUrl.Replace("[page]", page1.ToString()));
+                    subIDs = await Extraction.getGroupId(sourceUrl.Replace("[page]", page.ToString()));
                 }
                 else if (0 == sourceUrl.IndexOf("http://search."))
                 {
                     // Search pages are addressed by result offset instead of page number, 50 per
                     // page: page 3 gives [start] = 100.
-                    subIDs = await Extraction.getSearchId(sourceUrl.Replace("[start]", ((page1 - 1) * 50).ToString()));
+                    subIDs = await Extraction.getSearchId(sourceUrl.Replace("[start]", ((page - 1) * 50).ToString()));
 
                     //取得が0件であれば処理を抜ける
                     if (subIDs.Length == 0)
@@ -105,7 +103,7 @@ namespace AmebaCommon
                     }
 
                     //ページを続ける
-                    page1 = page1 + 1;
+                    page = page + 1;
                     continue;
                 }
                 else
@@ -148,7 +146,7 @@ namespace AmebaCommon
                 }
 
                 //ページを続ける
-                page1 = page1 + 1;
+                page = page + 1;
             }
 
             return list.ToArray();
