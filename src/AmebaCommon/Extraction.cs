@@ -194,12 +194,12 @@ namespace AmebaCommon
             string str = await hc.Navigate(sourceUrl);
             // Removes the page head up to the reader-list heading so that only anchors after it
             // are matched.
-            string forLoop = Regex.Replace(str, "^.*?<h1><span class=\"listPageTitle\">このブログの読者一覧.*?</h1>", "", RegexOptions.IgnoreCase);
+            string listArea = Regex.Replace(str, "^.*?<h1><span class=\"listPageTitle\">このブログの読者一覧.*?</h1>", "", RegexOptions.IgnoreCase);
             // Cuts at the first closing list tag, so only the first list after the heading is
             // searched.
-            forLoop = Regex.Replace(forLoop, "</ul>.*$", "", RegexOptions.IgnoreCase);
+            listArea = Regex.Replace(listArea, "</ul>.*$", "", RegexOptions.IgnoreCase);
 
-            string[] matches = preg.matches(forLoop, "<h2>.*?/ameblo.jp/.*?</a>", RegexOptions.IgnoreCase);
+            string[] matches = preg.matches(listArea, "<h2>.*?/ameblo.jp/.*?</a>", RegexOptions.IgnoreCase);
 
             for (int i = 0; i < matches.Length; i++)
             {
@@ -215,10 +215,10 @@ namespace AmebaCommon
         internal async static Task<string[]> getGroupId(string sourceUrl)
         {
             string str = await hc.Navigate(sourceUrl);
-            string forLoop = Regex.Replace(str, "^.*?<h2 class=\"memberList clearFix\">", "", RegexOptions.IgnoreCase);
-            forLoop = Regex.Replace(forLoop, "</ul>.*$", "", RegexOptions.IgnoreCase);
+            string listArea = Regex.Replace(str, "^.*?<h2 class=\"memberList clearFix\">", "", RegexOptions.IgnoreCase);
+            listArea = Regex.Replace(listArea, "</ul>.*$", "", RegexOptions.IgnoreCase);
 
-            string[] matches = preg.matches(forLoop, "<a .*?/profile.ameba.jp/.*?</a>", RegexOptions.IgnoreCase);
+            string[] matches = preg.matches(listArea, "<a .*?/profile.ameba.jp/.*?</a>", RegexOptions.IgnoreCase);
 
             for (int i = 0; i < matches.Length; i++)
             {
@@ -234,9 +234,9 @@ namespace AmebaCommon
         private async static Task<string[]> getSearchId(string sourceUrl)
         {
             string str = await hc.Navigate(sourceUrl);
-            string forLoop = Regex.Replace(str, "^.*?<ul class=\"seachResult\"", "", RegexOptions.IgnoreCase);
-            forLoop = Regex.Replace(forLoop, "</ul>.*$", "", RegexOptions.IgnoreCase);
-            string[] matches = preg.matches(forLoop, "<a .*?/ameblo.jp/.*?</a>", RegexOptions.IgnoreCase);
+            string listArea = Regex.Replace(str, "^.*?<ul class=\"seachResult\"", "", RegexOptions.IgnoreCase);
+            listArea = Regex.Replace(listArea, "</ul>.*$", "", RegexOptions.IgnoreCase);
+            string[] matches = preg.matches(listArea, "<a .*?/ameblo.jp/.*?</a>", RegexOptions.IgnoreCase);
 
             for (int i = 0; i < matches.Length; i++)
             {
