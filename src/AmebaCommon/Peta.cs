@@ -29,8 +29,8 @@ namespace AmebaCommon
 			}
 			// The completion path taken from the page, prefixed with the peta host, becomes the
 			// second request.
-			string data2 = Regex.Replace(data, "^.*?(/p/addPetaComplete\\.do.*?)\".*$", "http://peta.ameba.jp/$1", RegexOptions.IgnoreCase);
-			data = await hc.Navigate(data2);
+			string completeUrl = Regex.Replace(data, "^.*?(/p/addPetaComplete\\.do.*?)\".*$", "http://peta.ameba.jp/$1", RegexOptions.IgnoreCase);
+			data = await hc.Navigate(completeUrl);
 
 			if (data.Contains("明日もペタしてね")) return Status.SUCCESS;
 			return Status.ERROR;
@@ -49,11 +49,11 @@ namespace AmebaCommon
 		{
 			int count = 1;
 			List<string> list_id = new List<string>();
-			Peta test = new Peta();
-			while (test.last_page_flag == false)
+			Peta peta = new Peta();
+			while (peta.last_page_flag == false)
 			{
 				string page = Regex.Replace(url,Regex.Escape("[page]"), count.ToString());
-				string[] ids = await test.getPetaId(page,enableRoot,isToday);
+				string[] ids = await peta.getPetaId(page,enableRoot,isToday);
 				if (ids.Length == 0) break;
 				list_id.AddRange(ids);
 				// Keeps only the first copy of each ID. With num 10 and 12 IDs, index 10 is
@@ -98,8 +98,8 @@ namespace AmebaCommon
 			}
 
 			List<string> array = new List<string>();
-			string[] matcheses = preg.matches(data, "<li class=\"clearFix\"><h3>.*?<p class=\"dateTxt\">.+?</li>", RegexOptions.IgnoreCase);
-			foreach (string m in matcheses)
+			string[] entries = preg.matches(data, "<li class=\"clearFix\"><h3>.*?<p class=\"dateTxt\">.+?</li>", RegexOptions.IgnoreCase);
+			foreach (string m in entries)
 			{
 				if (enableRoot != null)
 				{
