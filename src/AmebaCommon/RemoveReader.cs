@@ -36,28 +36,28 @@ namespace AmebaCommon {
     /// page 2 brings the list to 40, which is cut to 25 and returned.
     /// </summary>
     public async Task<string[]> getID(string sourceUrl, int num) {
-      int nn = 1;
+      int page = 1;
       last_page_flag = false;
       List<string> ret = new List<string>();
-      Dictionary<string, string[]> tret = null;
-      Dictionary<string, string[]> iret = new Dictionary<string, string[]>();
+      Dictionary<string, string[]> pageEntries;
+      Dictionary<string, string[]> collected = new Dictionary<string, string[]>();
       while(!last_page_flag) {
-        tret = await getReaderId(Regex.Replace(sourceUrl, @"\[page\]", nn.ToString()));
-        if(tret.Count > 0) {
-          foreach(var ss in tret.Keys) {
-            iret[ss] = tret[ss];
+        pageEntries = await getReaderId(Regex.Replace(sourceUrl, @"\[page\]", page.ToString()));
+        if(pageEntries.Count > 0) {
+          foreach(var id in pageEntries.Keys) {
+            collected[id] = pageEntries[id];
           }
-          ret.AddRange(tret.Keys.ToArray());
-          // Only the returned list is trimmed, so iret and the stored dictionary can hold more
-          // than num entries.
+          ret.AddRange(pageEntries.Keys.ToArray());
+          // Only the returned list is trimmed, so the stored dictionary can hold more than num
+          // entries.
           while(ret.Count > num) {
             ret.RemoveAt(num);
           }
           if(ret.Count == num) {
             if(Regex.IsMatch(sourceUrl, "favoritelist.do", RegexOptions.IgnoreCase)) {
-              dfavorite = iret;
+              dfavorite = collected;
             } else {
-              dreader = iret;
+              dreader = collected;
             }
             return ret.ToArray();
           }
@@ -65,12 +65,12 @@ namespace AmebaCommon {
           // An empty page ends the loop even while last_page_flag is still false.
           break;
         }
-        ++nn;
+        ++page;
       }
       if(Regex.IsMatch(sourceUrl, "favoritelist.do", RegexOptions.IgnoreCase)) {
-        dfavorite = iret;
+        dfavorite = collected;
       } else {
-        dreader = iret;
+        dreader = collected;
       }
       return ret.ToArray();
     }
@@ -84,19 +84,19 @@ namespace AmebaCommon {
       }
       var matches = preg.matches(html,
           @"onclick=""removeBox.this,.+?'.;return false;", RegexOptions.IgnoreCase);
-      string amebaid = "";
-      string[] ppp = new string[3];
-      foreach(var vv in matches) {
+      string amebaid;
+      string[] arguments;
+      foreach(var match in matches) {
         // Takes the text inside the first parentheses and splits it on commas; fewer than four
         // parts throws IndexOutOfRangeException.
-        ppp = Regex.Replace(vv, "^.+\\((.+?)\\).+$", "$1").Split(',');
-        amebaid = Regex.Replace(ppp[2], "'", "");
-        ppp = new string[] {
-          Regex.Replace(ppp[1], "'", ""),
-          Regex.Replace(ppp[3], "'", "")
+        arguments = Regex.Replace(match, "^.+\\((.+?)\\).+$", "$1").Split(',');
+        amebaid = Regex.Replace(arguments[2], "'", "");
+        arguments = new string[] {
+          Regex.Replace(arguments[1], "'", ""),
+          Regex.Replace(arguments[3], "'", "")
         };
         // Add throws ArgumentException if one page lists the same ID twice.
-        ret.Add(amebaid, ppp);
+        ret.Add(amebaid, arguments);
       }
       return ret;
     }
@@ -104,7 +104,7 @@ namespace AmebaCommon {
     // 読者一件削除
     public async Task releaseReader(string amebaid) {
       var html = await hc.Navigate("http://blog.ameba.jp/ucs/blgfavorite/favoritelist.do");
-      var TOKEN = Regex.Replace(html,
+      var token = Regex.Replace(html,
           "^.*?org\\.apache\\.struts\\.taglib\\.html\\.TOKEN\" value=\"([0-9a-z]+?)\".+$",
           "$1");
       var nowPage = Regex.Replace(html,
@@ -120,7 +120,7 @@ namespace AmebaCommon {
           "^.+hiddenInput.+?nextPage.+?value=\"(.*?)\".+$",
           "$1");
       Dictionary<string, string> post = new Dictionary<string, string>();
-      post.Add("org.apache.struts.taglib.html.TOKEN", TOKEN);
+      post.Add("org.apache.struts.taglib.html.TOKEN", token);
       post.Add("nowPage", nowPage);
       post.Add("maxPage", maxPage);
       post.Add("prevPage", prevPage);
