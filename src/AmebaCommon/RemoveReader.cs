@@ -129,7 +129,7 @@ namespace AmebaCommon {
       post.Add("blogId", dfavorite[amebaid][0]);
       post.Add("blogName", amebaid);
       post.Add("publicType", dfavorite[amebaid][1]);
-      html = await hc.Navigate("http://blog.ameba.jp/ucs/blgfavorite/favoritedelete.do", post);
+      await hc.Navigate("http://blog.ameba.jp/ucs/blgfavorite/favoritedelete.do", post);
     }
 
     /// <summary>
@@ -140,7 +140,6 @@ namespace AmebaCommon {
     public static async Task<object[]> getDetail(string sourceUrl) {
       var html = await hc.Navigate(sourceUrl);
       try {
-        var time = "";
         DateTime dt;
         if(Regex.IsMatch(html, "class=\"date\">(.+?)</span>")) {
           // Drops a weekday in full-width parentheses so DateTime.Parse accepts the text.
@@ -152,13 +151,12 @@ namespace AmebaCommon {
         } else {
           dt = DateTime.MinValue;
         }
-        time = dt.ToString("yyyy-MM-dd HH:mm:ss");
+        var time = dt.ToString("yyyy-MM-dd HH:mm:ss");
         var favorite = Regex.IsMatch(html, ">お気に入りブログ<");
         var dokusha = Regex.IsMatch(html, ">このブログの読者<");
         // Blocks the calling thread for half a second on each successful call.
         System.Threading.Thread.Sleep(500);
-        var ret = new object[] { time, favorite, dokusha };
-        return ret;
+        return new object[] { time, favorite, dokusha };
       } catch(Exception) {
       }
       return new object[] { "", false, false };
