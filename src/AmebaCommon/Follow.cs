@@ -26,7 +26,7 @@ namespace AmebaCommon {
             // The following marker followed by the stop-following link means this account already
             // follows the target, so no request is sent.
             if (Regex.IsMatch(html, "をフォローしています.*?フォローをやめる")) {
-                return -2;
+                return Status.ALREADY;
             }
             // Keeps only the quoted NOW.TOKEN value; with no match, Replace returns the whole page
             // as it is.
@@ -38,10 +38,10 @@ namespace AmebaCommon {
             };
 
             if (Regex.IsMatch(await hc.Navigate("https://now.ameba.jp/api/follow", post), "status=.?success")) {
-                return 1;
+                return Status.SUCCESS;
             }
 
-            return -3;
+            return Status.ERROR;
         }
 
         /// <summary>
@@ -111,9 +111,9 @@ namespace AmebaCommon {
             html = await hc.Navigate("https://now.ameba.jp/api/unfollow", post);
 
             if(Regex.IsMatch(html, "status=.?success")) {
-                return 1;
+                return Status.SUCCESS;
             } else {
-                return -3;
+                return Status.ERROR;
             }
            
         }

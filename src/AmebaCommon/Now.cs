@@ -1,6 +1,7 @@
 /*
  * Posts a status message by pulling a token from the status page's HTML, sending it with the text
- * as form fields, and returning 1 if the reply shows success, otherwise -3.
+ * as form fields, and returning Status.SUCCESS if the reply shows success, otherwise
+ * Status.ERROR.
  */
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
@@ -18,10 +19,10 @@ namespace AmebaCommon {
 
       html = await hc.Navigate("http://now.ameba.jp/api/entryPost", post);
       if(Regex.IsMatch(html, "status=.?success")) {
-        return 1;
+        return Status.SUCCESS;
       }
 
-      return -3;
+      return Status.ERROR;
     }
   }
 }

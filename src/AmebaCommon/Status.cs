@@ -1,5 +1,6 @@
 /*
- * Result codes from Peta.Do: success is positive, and each failure is negative.
+ * Result codes of the actions (Peta.Do, Like.Do, Follow, Now.Do, Register): success is positive,
+ * the image-number request is zero, and each failure is negative.
  */
 namespace AmebaCommon
 {
