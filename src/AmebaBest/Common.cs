@@ -1,3 +1,8 @@
+/*
+ * Shared helpers of the main window: duplicate removal that keeps first appearances, export and
+ * import of ID lists through the file dialogs, the daily log file, the text of list box items,
+ * alerts, exception output to the console, and number formatting.
+ */
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,7 @@
+/*
+ * Asks the page-rank query host for a URL's rank: the request carries a checksum of "info:" plus
+ * the URL, and the reply's text after its last colon is returned as the rank.
+ */
 using System;
 using System.Threading.Tasks;
 using System.Web;
