@@ -59,7 +59,7 @@ namespace AmebaBest
                 return value[2];
             }
         }
-        private static long m1(long v0, long v1, long v2, long v3)
+        private static long mixStep(long v0, long v1, long v2, long v3)
         {
             checked
             {
@@ -77,15 +77,15 @@ namespace AmebaBest
                 v0 %= 4294967296L;
                 v1 %= 4294967296L;
                 v2 %= 4294967296L;
-                v0 = PageRank.m1(v0, v1, v2, v2 >> 13);
-                v1 = PageRank.m1(v1, v2, v0, v0 << 8);
-                v2 = PageRank.m1(v2, v0, v1, v1 >> 13);
-                v0 = PageRank.m1(v0, v1, v2, v2 >> 12);
-                v1 = PageRank.m1(v1, v2, v0, v0 << 16);
-                v2 = PageRank.m1(v2, v0, v1, v1 >> 5);
-                v0 = PageRank.m1(v0, v1, v2, v2 >> 3);
-                v1 = PageRank.m1(v1, v2, v0, v0 << 10);
-                v2 = PageRank.m1(v2, v0, v1, v1 >> 15);
+                v0 = PageRank.mixStep(v0, v1, v2, v2 >> 13);
+                v1 = PageRank.mixStep(v1, v2, v0, v0 << 8);
+                v2 = PageRank.mixStep(v2, v0, v1, v1 >> 13);
+                v0 = PageRank.mixStep(v0, v1, v2, v2 >> 12);
+                v1 = PageRank.mixStep(v1, v2, v0, v0 << 16);
+                v2 = PageRank.mixStep(v2, v0, v1, v1 >> 5);
+                v0 = PageRank.mixStep(v0, v1, v2, v2 >> 3);
+                v1 = PageRank.mixStep(v1, v2, v0, v0 << 10);
+                v2 = PageRank.mixStep(v2, v0, v1, v1 >> 15);
                 return new long[]
                 {
                     v0,
